@@ -17,7 +17,7 @@ namespace AppLibrary.Models
         /// </summary>
         public string ClntIDIssueDate { get; set; }
         public string ClntInvestAdvisory { get; set; }
-        public string ClntAbsContact { get; set; }
+        public string ClntPelsaniaContact { get; set; }
         public string ClntCompleteAccount { get; set; }
         public string ClntNICNo { get; set; }
         public string ClntIDIssuePlace { get; set; }

@@ -6,7 +6,8 @@ namespace XMLClient20
     public enum XDirection
     {
         XInput = 0,
-        XOutput = 2
+        XOutput = 2,
+        Output = XOutput
     }
 
     /// <summary>
@@ -18,7 +19,12 @@ namespace XMLClient20
         XNumber = 1,
         XDateTime = 2,
         XBinary = 3,
-        XCrypt = 4
+        XCrypt = 4,
+        // Names the callers use: String and Boolean go out as XString (no DATATYPE), the dates as XDateTime.
+        String = XString,
+        Boolean = XString,
+        DateTime = XDateTime,
+        DTime = XDateTime
     }
 
     /// <summary>

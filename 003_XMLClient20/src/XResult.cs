@@ -213,6 +213,14 @@ namespace XMLClient20
         }
 
         /// <summary>
+        /// ToListByProperty of the first record set.
+        /// </summary>
+        public List<T> ToListByProperty<T>()
+        {
+            return ToListByProperty<T>(0);
+        }
+
+        /// <summary>
         /// Same as ToListByField but for public properties, with byte arrays read from Base64.
         /// </summary>
         public List<T> ToListByProperty<T>(int Index)

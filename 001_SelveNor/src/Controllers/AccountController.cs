@@ -6,13 +6,12 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
 using AppLibrary.Models;
-using AppLibrary.BSDatabaseODP;
+using AppLibrary.LogonModel;
 using SelveNor.Commonlib;
 using SelveNor.SecuritiesMarket;
 using System.Web.Http.Results;
 using System.Data.SqlClient;
 using System.Net.Mime;
-using AppLibrary.Commonlib;
 using System.Web;
 
 namespace SelveNor.Controllers

@@ -15,7 +15,6 @@ namespace SelveNor.Models
     using SelveNor.ServiceOTrade;
     using SelveNor.ServiceOraDb;
     using AppLibrary.Models;
-    using SelveNor.ServiceEmail;
 
     /// <summary>
     /// Repository that wraps calls to the back-office trading service and the Oracle fee lookup for

@@ -14,7 +14,6 @@ namespace SelveNor.Models
     using SelveNor.ServiceOraDb;
 
     using AppLibrary.Models;
-    using SelveNor.ServiceEmail;
 
     /// <summary>
     /// Broker-side order confirmation calls to the back-office service. Unlike

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using AppLibrary.Models;
-using AppLibrary.Helpers;
 using XMLClient20;
 
 

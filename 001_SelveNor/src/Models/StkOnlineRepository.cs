@@ -1,4 +1,3 @@
-using AppLibrary.Helpers;
 using AppLibrary.Models;
 using System;
 using System.Collections.Generic;

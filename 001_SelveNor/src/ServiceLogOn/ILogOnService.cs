@@ -1,3 +1,4 @@
+using AppLibrary.LogonModel;
 #pragma warning disable 1591
 
 namespace SelveNor.ServiceLogOn {

@@ -1,3 +1,4 @@
+using AppLibrary.LogonModel;
 namespace SelveNor.ServiceLogOn {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

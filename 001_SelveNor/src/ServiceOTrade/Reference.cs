@@ -115,3 +115,45 @@ namespace SelveNor.ServiceOTrade {
         }
     }
 }
+namespace SelveNor.ServiceOTrade {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ValidationResult", Namespace="http://schemas.datacontract.org/2004/07/OnlineTrading")]
+    public partial class ValidationResult {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string resultCode { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string resultValue { get; set; }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ValidationChallenge", Namespace="http://schemas.datacontract.org/2004/07/OnlineTrading")]
+    public partial class ValidationChallenge {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string challengeQuestion { get; set; }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TokenProfile", Namespace="http://schemas.datacontract.org/2004/07/OnlineTrading")]
+    public partial class TokenProfile {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ValidateChannel", Namespace="http://schemas.datacontract.org/2004/07/OnlineTrading")]
+    public partial class ValidateChannel {
+    }
+    
+    /// <summary>
+    /// The parameter types ExecBOFunction takes in pv_keyTypes.
+    /// </summary>
+    public static class resParameterType {
+        public const string VARCHAR2 = "VARCHAR2";
+        public const string NUMBER = "NUMBER";
+    }
+}

@@ -1,6 +1,4 @@
 using AppLibrary.Models;
-using AppLibrary.Request;
-using AppLibrary.Reponse;
 namespace AppLibrary
 {
     /// <summary>
