@@ -42,7 +42,7 @@ namespace SelveNor.Controllers
             {
 
                 info = new usrServiceInfoCheck();
-                if (!info.checkLogonService(objLoginModel.p_usrServiceInfo)) return null;
+                if (!info.checkLogonService(objLoginModel.p_usrServiceInfo)) return Json<SignOnModel>(null);
 
                 SignOnModel strModel = cus.logon(username, password);
                 if (strModel == null)
@@ -63,7 +63,7 @@ namespace SelveNor.Controllers
             {
               
             }
-            return objSignOnModel;
+            return objSignOnModel ?? Json<SignOnModel>(null);
         }
 
         [HttpPost]

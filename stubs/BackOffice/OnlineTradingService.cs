@@ -1,0 +1,117 @@
+// Stand-in for the back office's OnlineTradingWcf: its trading functions (ExecBOFunction), reports
+// (ExecBOReport, getDataFromBO) and the typed operations the project calls.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Security;
+using System.ServiceModel;
+
+namespace BackOffice
+{
+    [ServiceContract(Namespace = "http://tempuri.org/")]
+    [ServiceKnownType(typeof(string[]))]
+    [ServiceKnownType(typeof(object[]))]
+    public interface IOnlineTradingWcf
+    {
+        [OperationContract]
+        string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword);
+
+        [OperationContract]
+        Dictionary<string, string> ExecBOFunction(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction);
+
+        [OperationContract]
+        string ExecBOReport(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes);
+
+        [OperationContract]
+        string getDataFromBO(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues);
+    }
+
+    public class OnlineTradingService : IOnlineTradingWcf
+    {
+        /// <summary>Reports that list one table, filtered by their inputs.</summary>
+        static readonly Dictionary<string, string> Reports = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+        };
+
+        public string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword)
+        {
+            lock (State.Lock)
+            {
+                DataRow user = State.Row("USERS", "USRID", pv_strUserName);
+                if (user == null || State.Text(user, "PASSWORD") != pv_strOldPassword)
+                    return "<root>Mật khẩu cũ không đúng</root>";
+                State.Set(user, "PASSWORD", pv_strNewPassword);
+                return "<root>0</root>";
+            }
+        }
+
+        static Dictionary<string, string> Inputs(string func, string[] names, object[] values)
+        {
+            var input = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < names.Length; i++)
+                input[names[i]] = Convert.ToString(values[i], System.Globalization.CultureInfo.InvariantCulture) ?? "";
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + func + " " + string.Join(",", input.Select(i => i.Key + "=" + i.Value)));
+            return input;
+        }
+
+        public string ExecBOReport(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes)
+        {
+            return getDataFromBO(pv_funcname, pv_modulename, pv_keyfields, pv_keyvalues);
+        }
+
+        public string getDataFromBO(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues)
+        {
+            var input = Inputs(pv_funcname, pv_keyfields, pv_keyvalues);
+            lock (State.Lock)
+                return State.DataSetXml(Reports.ContainsKey(pv_funcname) ? State.Rows(Reports[pv_funcname], input) : Report(pv_funcname, input));
+        }
+
+        /// <summary>The reports with their own logic.</summary>
+        static IEnumerable<DataRow> Report(string func, Dictionary<string, string> input)
+        {
+            switch (func.ToUpperInvariant())
+            {
+            }
+            throw new ArgumentException("unknown report " + func);
+        }
+
+        public Dictionary<string, string> ExecBOFunction(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction)
+        {
+            var input = Inputs(pv_funcname, pv_keyfields, pv_keyvalues);
+            var output = new Dictionary<string, string> { { "p_err_code", "0" }, { "p_err_message", "" } };
+            try
+            {
+                lock (State.Lock)
+                    Function(pv_funcname, input, output);
+            }
+            catch (BOException ex)
+            {
+                output["p_err_code"] = ex.Code;
+                output["p_err_message"] = ex.Message;
+            }
+            return output;
+        }
+
+        /// <summary>The functions: each checks its inputs against the state and changes it, or throws a BOException.</summary>
+        static void Function(string func, Dictionary<string, string> input, Dictionary<string, string> output)
+        {
+            switch (func.ToUpperInvariant())
+            {
+                default:
+                    throw new BOException("-1", "unknown function " + func);
+            }
+        }
+    }
+
+    /// <summary>A back-office error: its code and message go back as p_err_code and p_err_message.</summary>
+    public class BOException : Exception
+    {
+        public string Code;
+
+        public BOException(string code, string message) : base(message)
+        {
+            Code = code;
+        }
+    }
+}
