@@ -32,6 +32,7 @@ namespace BackOffice
         /// <summary>Reports that list one table, filtered by their inputs.</summary>
         static readonly Dictionary<string, string> Reports = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
+            { "GETSUBACCOUNTINFO", "CIACCOUNTS" }, { "GETCI_SUMMARYACCOUNT", "CIACCOUNTS" },
         };
 
         public string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword)
@@ -72,6 +73,15 @@ namespace BackOffice
         {
             switch (func.ToUpperInvariant())
             {
+                case "BD_GET_PP_SE":
+                    // Purchasing power of the sub-account and the quantity it buys at the price (the basic price when none).
+                    DataRow ci = State.Row("CIACCOUNTS", "AFACCTNO", input["afcctno"]);
+                    DataRow sec = State.Row("SECINFO", "SYMBOL", input["p_symbol"]);
+                    if (ci == null || sec == null) return new DataRow[0];
+                    decimal price = decimal.Parse(input["p_quoteprice"], System.Globalization.CultureInfo.InvariantCulture);
+                    if (price <= 0) price = State.Number(sec, "BASICPRICE");
+                    decimal pp = State.Number(ci, "PP");
+                    return new[] { State.Values(new Dictionary<string, object> { { "PPSE", pp }, { "MAXQTTY", Math.Floor(pp / price) } }) };
             }
             throw new ArgumentException("unknown report " + func);
         }
@@ -98,6 +108,9 @@ namespace BackOffice
         {
             switch (func.ToUpperInvariant())
             {
+                case "PLACEORDER":
+                    Orders.Place(input);
+                    break;
                 default:
                     throw new BOException("-1", "unknown function " + func);
             }

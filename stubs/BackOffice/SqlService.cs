@@ -26,6 +26,8 @@ namespace BackOffice
         /// <summary>Procedures that read one table, filtered by their input parameters.</summary>
         static readonly Dictionary<string, string> Reads = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
+            { "sp_ordertrade_search", "ORDERS" }, { "sp_ordertrade_get", "ORDERS" }, { "sp_secinfo_search", "SECINFO" },
+            { "sp_matchedtrade_get", "MATCHED" }, { "sp_sharestrade_get", "HOLDINGS" },
         };
 
         public string ExecuteReader(string SqlXml)

@@ -247,7 +247,8 @@ namespace SelveNor.ServiceOTrade {
         }
         
         public string getDataFromBO(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues) {
-            return base.Channel.getDataFromBO(pv_funcname, pv_modulename, pv_keyfields, pv_keyvalues);
+            // A string[] passed as object[] is copied into an object[]: Mono's serializer refuses the covariant array.
+            return base.Channel.getDataFromBO(pv_funcname, pv_modulename, pv_keyfields, new System.Collections.Generic.List<object>(pv_keyvalues).ToArray());
         }
         
         public System.Threading.Tasks.Task<string> getDataFromBOAsync(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues) {
@@ -255,7 +256,7 @@ namespace SelveNor.ServiceOTrade {
         }
 
         public System.Collections.Generic.Dictionary<string, string> ExecBOFunction(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction) {
-            return base.Channel.ExecBOFunction(pv_funcname, pv_modulename, pv_keyfields, pv_keyvalues, pv_keyTypes, pv_direction);
+            return base.Channel.ExecBOFunction(pv_funcname, pv_modulename, pv_keyfields, new System.Collections.Generic.List<object>(pv_keyvalues).ToArray(), pv_keyTypes, pv_direction);
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.Dictionary<string, string>> ExecBOFunctionAsync(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction) {
@@ -263,7 +264,7 @@ namespace SelveNor.ServiceOTrade {
         }
         
         public string ExecBOReport(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes) {
-            return base.Channel.ExecBOReport(pv_funcname, pv_modulename, pv_keyfields, pv_keyvalues, pv_keyTypes);
+            return base.Channel.ExecBOReport(pv_funcname, pv_modulename, pv_keyfields, new System.Collections.Generic.List<object>(pv_keyvalues).ToArray(), pv_keyTypes);
         }
         
         public System.Threading.Tasks.Task<string> ExecBOReportAsync(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes) {
