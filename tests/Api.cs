@@ -14,9 +14,23 @@ namespace Tests
     {
         static readonly HttpClient Http = new HttpClient { BaseAddress = new Uri(Environment.GetEnvironmentVariable("API_URL") ?? "http://127.0.0.1:18080/api/") };
 
-        public static object Service(string pin = null, string token = "mobileapp-token")
+        /// <summary>The service credentials, with the signed-on user and the PIN they send.</summary>
+        public static object Service(string pin = "123456", string user = "MINH01", string token = "mobileapp-token")
         {
-            return new { username = "mobileapp", userpass = "mobileapp-pass", usertoken = token, platform = "test", pin };
+            return new { username = "mobileapp", userpass = "mobileapp-pass", usertoken = token, platform = "test", userlogon = user, pin };
+        }
+
+        /// <summary>A date as the app sends it: dd/MM/yyyy, days from today.</summary>
+        public static string Day(int days)
+        {
+            return DateTime.Today.AddDays(days).ToString("dd/MM/yyyy");
+        }
+
+        /// <summary>The first day from Monday to Friday on or after the date.</summary>
+        public static DateTime WorkingDay(DateTime day)
+        {
+            while (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday) day = day.AddDays(1);
+            return day;
         }
 
         public static JToken Post(string path, object body = null)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -8,42 +9,37 @@ namespace Tests
     {
         const string Account = "0001000011";
 
-        static object Service(string pin = "123456", string user = "MINH01")
-        {
-            return new { username = "mobileapp", userpass = "mobileapp-pass", usertoken = "mobileapp-token", platform = "test", userlogon = user, pin };
-        }
-
         static JToken Order(string symbol, string exectype, string price, string qtty, object service = null, string account = Account)
         {
-            return Api.Post("TradeOnline/Create?afacctno=" + account, new { p_usrServiceInfo = service ?? Service(), userName = "MINH01", symbol, exectype, quoteprice = price, orderqtty = qtty });
+            return Api.Post("TradeOnline/Create?afacctno=" + account, new { p_usrServiceInfo = service ?? Api.Service(), userName = "MINH01", symbol, exectype, quoteprice = price, orderqtty = qtty });
         }
 
         /// <summary>Places an order and returns it as the order book lists it.</summary>
         static JToken Placed(string symbol, string exectype, string price, string qtty)
         {
             Assert.Equal("", (string)Order(symbol, exectype, price, qtty)["errmsg"]);
-            return Api.Post("TradeOnline/Index?afacctno=" + Account, Service()).Last;
+            return Api.Post("TradeOnline/Index?afacctno=" + Account, Api.Service()).Last;
         }
 
         static JToken Details(string id)
         {
-            return Api.Post("TradeOnline/Details?id=" + id + "&afacctno=" + Account, Service());
+            return Api.Post("TradeOnline/Details?id=" + id + "&afacctno=" + Account, Api.Service());
         }
 
         static string Edit(string id, string price, string qtty)
         {
-            return (string)Api.Post("TradeOnline/Edit?id=" + id + "&afacctno=" + Account, new { p_usrServiceInfo = Service(), userName = "MINH01", quoteprice = price, orderqtty = qtty })["errmsg"];
+            return (string)Api.Post("TradeOnline/Edit?id=" + id + "&afacctno=" + Account, new { p_usrServiceInfo = Api.Service(), userName = "MINH01", quoteprice = price, orderqtty = qtty })["errmsg"];
         }
 
         static string Delete(string id, string pin = "123456")
         {
-            return (string)Api.Post("TradeOnline/Delete?userName=MINH01&id=" + id + "&afacctno=" + Account, Service(pin));
+            return (string)Api.Post("TradeOnline/Delete?userName=MINH01&id=" + id + "&afacctno=" + Account, Api.Service(pin));
         }
 
         [Fact]
         public void Index_lists_the_accounts_orders_marked_buy_or_sell()
         {
-            JArray orders = (JArray)Api.Post("TradeOnline/Index?afacctno=" + Account, Service());
+            JArray orders = (JArray)Api.Post("TradeOnline/Index?afacctno=" + Account, Api.Service());
             Assert.Equal("ui-content-up", (string)orders.First(o => (string)o["txnum"] == "1001")["attr_class"]);
             Assert.Equal("ui-content-down", (string)orders.First(o => (string)o["txnum"] == "1002")["attr_class"]);
         }
@@ -51,7 +47,7 @@ namespace Tests
         [Fact]
         public void Pending_lists_only_the_orders_not_done()
         {
-            JArray orders = (JArray)Api.Post("TradeOnline/Pending?afacctno=" + Account, Service());
+            JArray orders = (JArray)Api.Post("TradeOnline/Pending?afacctno=" + Account, Api.Service());
             Assert.Contains(orders, o => (string)o["txnum"] == "1001");
             Assert.DoesNotContain(orders, o => (string)o["txnum"] == "1002");
         }
@@ -60,29 +56,29 @@ namespace Tests
         public void Details_and_PendingDtl_give_one_order()
         {
             Assert.Equal("VNM", (string)Details("1001")["symbol"]);
-            Assert.Equal(200m, (decimal)Api.Post("TradeOnline/PendingDtl?id=1002&afacctno=" + Account, Service())["execqtty"]);
+            Assert.Equal(200m, (decimal)Api.Post("TradeOnline/PendingDtl?id=1002&afacctno=" + Account, Api.Service())["execqtty"]);
         }
 
         [Fact]
         public void Matched_lists_the_matched_trades()
         {
-            JToken trade = Api.Post("TradeOnline/Matched?afacctno=" + Account, Service()).Single();
-            Assert.Equal("SSI", (string)trade["symbol"]);
+            JToken trade = Api.Post("TradeOnline/Matched?afacctno=" + Account, Api.Service()).First(t => (string)t["symbol"] == "SSI");
             Assert.Equal(6100000m, (decimal)trade["execamt"]);
         }
 
         [Fact]
         public void Amtforbuy_gives_purchasing_power_and_the_quantity_it_buys_at_the_price()
         {
-            JToken amount = Api.Post("TradeOnline/Amtforbuy?id=vnm&afacctno=" + Account + "&custodycd=068C000001&price=50", Service());
-            Assert.Equal(500000000m, (decimal)amount["ppse"]);
-            Assert.Equal(10000m, (decimal)amount["maxqtty"]);
+            decimal pp = (decimal)Api.Post("TradeAcct/GetTradeAcct?afacctno=" + Account + "&custodycd=068C000001", Api.Service())["PP"];
+            JToken amount = Api.Post("TradeOnline/Amtforbuy?id=vnm&afacctno=" + Account + "&custodycd=068C000001&price=50", Api.Service());
+            Assert.Equal(pp, (decimal)amount["ppse"]);
+            Assert.Equal(Math.Floor(pp / 50000), (decimal)amount["maxqtty"]);
         }
 
         [Fact]
         public void Orderqttyforsell_gives_the_held_quantity_of_the_symbol()
         {
-            JToken sellable = Api.Post("TradeOnline/Orderqttyforsell?id=ssi&afacctno=" + Account, Service()).Single();
+            JToken sellable = Api.Post("TradeOnline/Orderqttyforsell?id=ssi&afacctno=" + Account, Api.Service()).Single();
             Assert.Equal(2000m, (decimal)sellable["quantityTrade"]);
         }
 
@@ -92,7 +88,7 @@ namespace Tests
             JToken order = Placed("SSI", "NB", "30", "300");
             Assert.Equal("SSI", (string)order["symbol"]);
             Assert.Equal(300m, (decimal)order["orderqtty"]);
-            Assert.Contains(Api.Post("TradeOnline/Pending?afacctno=" + Account, Service()), o => (string)o["txnum"] == (string)order["txnum"]);
+            Assert.Contains(Api.Post("TradeOnline/Pending?afacctno=" + Account, Api.Service()), o => (string)o["txnum"] == (string)order["txnum"]);
         }
 
         [Theory]
@@ -106,13 +102,13 @@ namespace Tests
         [InlineData("SSI", "NS", "30", "5000", "123456", "Số lượng chứng khoán không đủ để bán")]
         public void Create_refuses_what_the_rules_or_the_back_office_refuse(string symbol, string exectype, string price, string qtty, string pin, string message)
         {
-            Assert.Equal(message, (string)Order(symbol, exectype, price, qtty, Service(pin))["errmsg"]);
+            Assert.Equal(message, (string)Order(symbol, exectype, price, qtty, Api.Service(pin))["errmsg"]);
         }
 
         [Fact]
         public void Create_needs_the_ORDINPUT_permission()
         {
-            Assert.Equal("Bạn chưa đăng ký chức năng này!", (string)Order("VNM", "NB", "70", "100", Service("654321", "LAN02"), "0001000021")["errmsg"]);
+            Assert.Equal("Bạn chưa đăng ký chức năng này!", (string)Order("VNM", "NB", "70", "100", Api.Service("654321", "LAN02"), "0001000021")["errmsg"]);
         }
 
         [Fact]
@@ -139,7 +135,7 @@ namespace Tests
 
             Assert.Equal("", Delete(id));
             Assert.Equal("Đã hủy", (string)Details(id)["orstatus"]);
-            Assert.DoesNotContain(Api.Post("TradeOnline/Pending?afacctno=" + Account, Service()), o => (string)o["txnum"] == id);
+            Assert.DoesNotContain(Api.Post("TradeOnline/Pending?afacctno=" + Account, Api.Service()), o => (string)o["txnum"] == id);
         }
     }
 }

@@ -18,6 +18,12 @@ namespace BackOffice
         string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword);
 
         [OperationContract]
+        Dictionary<string, DateTime> GetTxDate();
+
+        [OperationContract]
+        string GetCashInAdvanceInfo(string pv_AFAcctno);
+
+        [OperationContract]
         Dictionary<string, string> ExecBOFunction(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction);
 
         [OperationContract]
@@ -32,7 +38,9 @@ namespace BackOffice
         /// <summary>Reports that list one table, filtered by their inputs.</summary>
         static readonly Dictionary<string, string> Reports = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "GETSUBACCOUNTINFO", "CIACCOUNTS" }, { "GETCI_SUMMARYACCOUNT", "CIACCOUNTS" },
+            { "GETSUBACCOUNTINFO", "CIACCOUNTS" }, { "GETCI_SUMMARYACCOUNT", "CIACCOUNTS" }, { "GET_INFO_REGISTER_POLICY", "CUSTPOLICY" },
+            { "GET_REGISTER_POLICY_LIST", "POLICYPACKS" }, { "GET_BROKER_BY_CUSTID", "BROKERS" }, { "GETVARVALUESYSVAR", "SYSVAR" },
+            { "GETRIGHTOFFLIST", "RIGHTS" },
         };
 
         public string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword)
@@ -45,6 +53,17 @@ namespace BackOffice
                 State.Set(user, "PASSWORD", pv_strNewPassword);
                 return "<root>0</root>";
             }
+        }
+
+        public Dictionary<string, DateTime> GetTxDate()
+        {
+            return new Dictionary<string, DateTime> { { "CURRDATE", DateTime.Today } };
+        }
+
+        public string GetCashInAdvanceInfo(string pv_AFAcctno)
+        {
+            lock (State.Lock)
+                return "<root><ReturnData>" + State.DataSetXml(State.Rows("CASHADVANCE", new Dictionary<string, string> { { "AFACCTNO", pv_AFAcctno } })) + "</ReturnData></root>";
         }
 
         static Dictionary<string, string> Inputs(string func, string[] names, object[] values)
@@ -71,6 +90,8 @@ namespace BackOffice
         /// <summary>The reports with their own logic.</summary>
         static IEnumerable<DataRow> Report(string func, Dictionary<string, string> input)
         {
+            IEnumerable<DataRow> rows = Accounts.Report(func.ToUpperInvariant(), input);
+            if (rows != null) return rows;
             switch (func.ToUpperInvariant())
             {
                 case "BD_GET_PP_SE":
@@ -112,7 +133,9 @@ namespace BackOffice
                     Orders.Place(input);
                     break;
                 default:
-                    throw new BOException("-1", "unknown function " + func);
+                    if (!Accounts.Function(func.ToUpperInvariant(), input))
+                        throw new BOException("-1", "unknown function " + func);
+                    break;
             }
         }
     }

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security;
@@ -46,9 +47,44 @@ namespace BackOffice
         public static readonly object Lock = new object();
         public static DataSet Data = new DataSet();
 
+        /// <summary>The seed; a value @N stands for the date N days from today, so its dates move with the calendar.</summary>
         public static void Load(string path)
         {
             Data.ReadXml(path);
+            foreach (DataTable t in Data.Tables)
+                foreach (DataRow r in t.Rows)
+                    foreach (DataColumn c in t.Columns)
+                    {
+                        int days;
+                        string v = Text(r, c.ColumnName);
+                        if (v.StartsWith("@") && int.TryParse(v.Substring(1), out days))
+                            r[c] = DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
+                    }
+        }
+
+        /// <summary>A date as the project sends it: dd/MM/yyyy, or any form DateTime reads (dd-MMM-yyyy, yyyy-MM-dd).</summary>
+        public static DateTime Date(string text)
+        {
+            DateTime d;
+            if (DateTime.TryParseExact(text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return d;
+            return DateTime.Parse(text, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The rows whose date column falls within from..to, both included.</summary>
+        public static List<DataRow> InPeriod(IEnumerable<DataRow> rows, string column, string from, string to)
+        {
+            DateTime f = Date(from), t = Date(to);
+            return rows.Where(r => Date(Text(r, column)).Date >= f.Date && Date(Text(r, column)).Date <= t.Date).ToList();
+        }
+
+        /// <summary>Moves cash into (or, negative, out of) a sub-account: every balance the reports show as cash.</summary>
+        public static void Cash(string afacctno, decimal amount)
+        {
+            DataRow ci = Row("CIACCOUNTS", "AFACCTNO", afacctno);
+            if (ci == null) throw new BOException("-200010", "Tài khoản không tồn tại");
+            if (Number(ci, "BALANCE") + amount < 0) throw new BOException("-400101", "Số dư tiền không đủ");
+            foreach (string c in new[] { "BALANCE", "CIBALANCE", "CIBALANCE2", "BALDEFOVD", "AVLWITHDRAW", "WITH_BALANCE", "PP", "PP0", "NETASSVAL", "ACCOUNTVALUE" })
+                Set(ci, c, Number(ci, c) + amount);
         }
 
         public static DataTable Table(string name)
@@ -139,11 +175,22 @@ namespace BackOffice
             return sb.Append("</RECORDS>").ToString();
         }
 
-        /// <summary>Rows as a DataSet's XML (ObjectData/ObjData), as ExecBOReport and getDataFromBO answer.</summary>
+        /// <summary>Rows as a DataSet's XML with its schema (ObjectData/ObjData), as ExecBOReport and getDataFromBO
+        /// answer: no rows still make a table.</summary>
         public static string DataSetXml(IEnumerable<DataRow> rows)
         {
-            return Records(rows).Replace("<RECORDS>", "<ObjectData>").Replace("</RECORDS>", "</ObjectData>")
-                .Replace("<RECORD>", "<ObjData>").Replace("</RECORD>", "</ObjData>");
+            var table = new DataTable("ObjData");
+            foreach (DataRow r in rows)
+            {
+                foreach (DataColumn c in r.Table.Columns)
+                    if (!table.Columns.Contains(c.ColumnName)) table.Columns.Add(c.ColumnName);
+                table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => r.Table.Columns.Contains(c.ColumnName) ? r[c.ColumnName] : DBNull.Value).ToArray());
+            }
+            var data = new DataSet("ObjectData");
+            data.Tables.Add(table);
+            var xml = new StringWriter();
+            data.WriteXml(xml, XmlWriteMode.WriteSchema);
+            return xml.ToString();
         }
     }
 }

@@ -99,6 +99,14 @@ namespace BackOffice
                     if (valid) State.Set(user, "PINCODE", input["p_pinnew"]);
                     output["p_flag"] = Flag(valid);
                     return null;
+                case "sp_tradestate_get":
+                    return State.Records(State.InPeriod(State.Rows("CASHSTATEMENT", input), "TXDATE", input["p_fromdate"], input["p_todate"]));
+                case "sp_dealtrade_get":
+                    return State.Records(State.InPeriod(State.Rows("MATCHED", input), "TXDATE", input["p_fromdate"], input["p_todate"]));
+                case "sp_getnextworkingdate":
+                    output["p_newdate"] = Accounts.NextWorkingDate(input["p_date"]);
+                    output["p_flag"] = "1";
+                    return null;
                 case "sp_validate_permission":
                     // p_custodycd may also carry a sub-account, which stands for its customer.
                     DataRow account = State.Row("SUBACCOUNTS", "AFACCTNO", input["p_custodycd"]);
