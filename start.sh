@@ -67,6 +67,6 @@ CONF
 
 case "${1:-start}" in
     stop) stop ;;
-    test) start; status=0; dotnet test tests/Tests.csproj -nologo || status=$?; stop; exit $status ;;
+    test) start; status=0; BACKOFFICE_LOG="$RUN/backoffice.log" dotnet test tests/Tests.csproj -nologo || status=$?; stop; exit $status ;;
     *) start ;;
 esac

@@ -36,7 +36,16 @@ namespace Tests
         public static JToken Post(string path, object body = null)
         {
             var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
-            HttpResponseMessage response = Http.PostAsync(path, content).Result;
+            return Read(path, Http.PostAsync(path, content).Result);
+        }
+
+        public static JToken Get(string path)
+        {
+            return Read(path, Http.GetAsync(path).Result);
+        }
+
+        static JToken Read(string path, HttpResponseMessage response)
+        {
             string text = response.Content.ReadAsStringAsync().Result;
             Assert.True(response.IsSuccessStatusCode, path + ": " + text);
             return JToken.Parse(text);

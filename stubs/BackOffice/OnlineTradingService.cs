@@ -24,6 +24,18 @@ namespace BackOffice
         string GetCashInAdvanceInfo(string pv_AFAcctno);
 
         [OperationContract]
+        string GetDestinationTransferAccountList(string pv_strAfAcctno);
+
+        [OperationContract]
+        string CashTransferInternal(string pv_strAccount, string pv_strToAccount, double pv_Amount, string pv_strDesc);
+
+        [OperationContract]
+        ValidationChallenge[] initValidation2(string tokenID, string channelName, string transactionID, string custodyCode, string subAccount);
+
+        [OperationContract]
+        ValidationResult doValidateToken(string tokenID, string channelName, string transacionID, string validationCode);
+
+        [OperationContract]
         Dictionary<string, string> ExecBOFunction(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction);
 
         [OperationContract]
@@ -40,7 +52,7 @@ namespace BackOffice
         {
             { "GETSUBACCOUNTINFO", "CIACCOUNTS" }, { "GETCI_SUMMARYACCOUNT", "CIACCOUNTS" }, { "GET_INFO_REGISTER_POLICY", "CUSTPOLICY" },
             { "GET_REGISTER_POLICY_LIST", "POLICYPACKS" }, { "GET_BROKER_BY_CUSTID", "BROKERS" }, { "GETVARVALUESYSVAR", "SYSVAR" },
-            { "GETRIGHTOFFLIST", "RIGHTS" },
+            { "GETRIGHTOFFLIST", "RIGHTS" }, { "GET_BANKACCOUNT_LIST", "BANKACCOUNTS" }, { "GET_BANKLIST", "BANKS" }, { "GETALLCODE_vi-VN", "ALLCODE" },
         };
 
         public string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword)
@@ -64,6 +76,30 @@ namespace BackOffice
         {
             lock (State.Lock)
                 return "<root><ReturnData>" + State.DataSetXml(State.Rows("CASHADVANCE", new Dictionary<string, string> { { "AFACCTNO", pv_AFAcctno } })) + "</ReturnData></root>";
+        }
+
+        public string GetDestinationTransferAccountList(string pv_strAfAcctno)
+        {
+            lock (State.Lock)
+                return Transfers.Destinations(pv_strAfAcctno);
+        }
+
+        public string CashTransferInternal(string pv_strAccount, string pv_strToAccount, double pv_Amount, string pv_strDesc)
+        {
+            lock (State.Lock)
+                return Transfers.Internal(pv_strAccount, pv_strToAccount, (decimal)pv_Amount);
+        }
+
+        public ValidationChallenge[] initValidation2(string tokenID, string channelName, string transactionID, string custodyCode, string subAccount)
+        {
+            lock (State.Lock)
+                return Transfers.Challenge(tokenID, transactionID, custodyCode, subAccount);
+        }
+
+        public ValidationResult doValidateToken(string tokenID, string channelName, string transacionID, string validationCode)
+        {
+            lock (State.Lock)
+                return Transfers.Validate(tokenID, transacionID, validationCode);
         }
 
         static Dictionary<string, string> Inputs(string func, string[] names, object[] values)
@@ -133,7 +169,7 @@ namespace BackOffice
                     Orders.Place(input);
                     break;
                 default:
-                    if (!Accounts.Function(func.ToUpperInvariant(), input))
+                    if (!Accounts.Function(func.ToUpperInvariant(), input) && !Transfers.Function(func.ToUpperInvariant(), input))
                         throw new BOException("-1", "unknown function " + func);
                     break;
             }
