@@ -126,7 +126,7 @@ namespace BackOffice
         /// <summary>The reports with their own logic.</summary>
         static IEnumerable<DataRow> Report(string func, Dictionary<string, string> input)
         {
-            IEnumerable<DataRow> rows = Accounts.Report(func.ToUpperInvariant(), input);
+            IEnumerable<DataRow> rows = Accounts.Report(func.ToUpperInvariant(), input) ?? Orders.Report(func.ToUpperInvariant(), input);
             if (rows != null) return rows;
             switch (func.ToUpperInvariant())
             {
@@ -146,22 +146,29 @@ namespace BackOffice
         public Dictionary<string, string> ExecBOFunction(string pv_funcname, string pv_modulename, string[] pv_keyfields, object[] pv_keyvalues, string[] pv_keyTypes, string[] pv_direction)
         {
             var input = Inputs(pv_funcname, pv_keyfields, pv_keyvalues);
-            var output = new Dictionary<string, string> { { "p_err_code", "0" }, { "p_err_message", "" } };
+            string code = "0", message = "";
             try
             {
                 lock (State.Lock)
-                    Function(pv_funcname, input, output);
+                    Function(pv_funcname, input);
             }
             catch (BOException ex)
             {
-                output["p_err_code"] = ex.Code;
-                output["p_err_message"] = ex.Message;
+                code = ex.Code;
+                message = ex.Message;
             }
+            // Every out parameter comes back; the error code under each name the callers read.
+            var output = new Dictionary<string, string>();
+            for (int i = 0; i < pv_keyfields.Length; i++)
+                if (i < pv_direction.Length && pv_direction[i] == "2") output[pv_keyfields[i]] = "";
+            output["p_err_code"] = code;
+            output["p_err_message"] = message;
+            if (output.ContainsKey("pv_strerrorcode")) output["pv_strerrorcode"] = code;
             return output;
         }
 
         /// <summary>The functions: each checks its inputs against the state and changes it, or throws a BOException.</summary>
-        static void Function(string func, Dictionary<string, string> input, Dictionary<string, string> output)
+        static void Function(string func, Dictionary<string, string> input)
         {
             switch (func.ToUpperInvariant())
             {
@@ -169,7 +176,7 @@ namespace BackOffice
                     Orders.Place(input);
                     break;
                 default:
-                    if (!Accounts.Function(func.ToUpperInvariant(), input) && !Transfers.Function(func.ToUpperInvariant(), input))
+                    if (!Accounts.Function(func.ToUpperInvariant(), input) && !Transfers.Function(func.ToUpperInvariant(), input) && !Orders.Function(func.ToUpperInvariant(), input))
                         throw new BOException("-1", "unknown function " + func);
                     break;
             }
