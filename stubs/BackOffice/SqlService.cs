@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Security;
 using System.ServiceModel;
@@ -27,7 +28,7 @@ namespace BackOffice
         static readonly Dictionary<string, string> Reads = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "sp_ordertrade_search", "ORDERS" }, { "sp_ordertrade_get", "ORDERS" }, { "sp_secinfo_search", "SECINFO" },
-            { "sp_matchedtrade_get", "MATCHED" }, { "sp_sharestrade_get", "HOLDINGS" },
+            { "sp_matchedtrade_get", "MATCHED" }, { "sp_sharestrade_get", "HOLDINGS" }, { "sp_branchCode_select", "BRANCHES" },
         };
 
         public string ExecuteReader(string SqlXml)
@@ -107,6 +108,20 @@ namespace BackOffice
                     output["p_newdate"] = Accounts.NextWorkingDate(input["p_date"]);
                     output["p_flag"] = "1";
                     return null;
+                case "sp_clntinbox_select":
+                    return State.Records(State.Rows("INBOX", new Dictionary<string, string> { { "CUSTODYCD", input["@id"] }, { "STATUS", input["@status"] }, { "LOCALENAME", input["@localename"] } })
+                        .Where(r => input["@id"] != ""));
+                case "sp_news_select":
+                    return State.Records(State.Rows("NEWS", new Dictionary<string, string> { { "GROUPID", input["@groupid"] }, { "LOCALENAME", input["@localename"] } })
+                        .Where(r => State.Date(State.Text(r, "DATECREATED")) >= State.Date(input["@datecreated"])));
+                case "sp_create_account":
+                    // An account request from the form; refused (ErrMsg 0) without a name or ID number, or for an unknown branch.
+                    DateTime day;
+                    bool stored = input["@clntName"] != "" && input["@clntNICNo"] != "" && State.Row("BRANCHES", "COBRCHCODE", input["@coBrchCode"]) != null
+                        && DateTime.TryParseExact(input["@clntDOB"], "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out day)
+                        && DateTime.TryParseExact(input["@clntIDIssueDate"], "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out day);
+                    if (stored) State.Add("ACCOUNTREQUESTS", input.ToDictionary(i => State.Key(i.Key), i => (object)i.Value));
+                    return State.Records(new[] { State.Values(new Dictionary<string, object> { { "ERRMSG", stored ? "1" : "0" } }) });
                 case "sp_validate_permission":
                     // p_custodycd may also carry a sub-account, which stands for its customer.
                     DataRow account = State.Row("SUBACCOUNTS", "AFACCTNO", input["p_custodycd"]);
