@@ -86,6 +86,7 @@ namespace Tests
         {
             Assert.Equal("Hà Nội", (string)((JArray)Api.Get("CashOnline/getCityList")).First()["Text"]);
             Assert.Equal(new[] { "VCB-HN", "BIDV-HN" }, ((JArray)Api.Get("CashOnline/getCitybankList/01")).Select(b => (string)b["Value"]));
+            Assert.Equal("VCB-HCM", (string)Api.Get("CashOnline/getCitybankListItem/79").Single()["Value"]);
 
             object bank = new { CUSTID = "068C000001", BANKACC = "777666555", BANKCODE = "BIDV-HN", CITYBANK = "01", p_usrServiceInfo = Api.Service() };
             Assert.Equal("", (string)Api.Post("CashOnline/Transfer2BankRegister", bank));
