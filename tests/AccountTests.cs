@@ -25,9 +25,10 @@ namespace Tests
         [Fact]
         public void ChangeAccount_makes_the_asked_sub_account_the_current_one()
         {
-            JToken user = Api.Post("Account/ChangeAccount?userName=MINH01&afacctno=0001000012");
+            Assert.Equal(JTokenType.Null, Api.Post("Account/ChangeAccount?userName=MINH01&afacctno=0001000012", Api.Service(token: "wrong")).Type);
+            JToken user = Api.Post("Account/ChangeAccount?userName=MINH01&afacctno=0001000012", Api.Service());
             Assert.Equal("0001000012", (string)user["usrSubAcctNo"]["afacctno"]);
-            user = Api.Post("Account/ChangeAccount?userName=MINH01&afacctno=0001000011");
+            user = Api.Post("Account/ChangeAccount?userName=MINH01&afacctno=0001000011", Api.Service());
             Assert.Equal("0001000011", (string)user["usrSubAcctNo"]["afacctno"]);
         }
 

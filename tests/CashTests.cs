@@ -41,9 +41,14 @@ namespace Tests
             Assert.Equal("", External("1000000"));
             Assert.Equal(before - 1000000m - 10000m, Withdrawable());
 
-            JToken beneficiary = ((JArray)Api.Get("CashOnline/GetDesttrfList?p_account=" + Account)).Single();
+            JToken beneficiary = ((JArray)Api.Post("CashOnline/GetDesttrfList?p_account=" + Account, Api.Service())).Single();
             Assert.Equal(Bank, (string)beneficiary["Value"]);
-            Assert.Equal("", (string)Api.Post("CashOnline/checkcashtransfer?p_account=" + Account + "&p_amount=1000&p_benefacct=" + Bank + "&FEECD=&p_type=", Api.Service()));
+            Assert.Equal(JTokenType.Null, Api.Post("CashOnline/GetDesttrfList?p_account=" + Account, Api.Service(token: "wrong")).Type);
+            string check = "CashOnline/checkcashtransfer?p_account=" + Account + "&p_benefacct=" + Bank + "&FEECD=&p_type=&p_amount=";
+            Assert.Equal("", (string)Api.Post(check + "1000", Api.Service()));
+            Assert.Equal("Bạn chưa đăng nhập tài khoản!", (string)Api.Post(check + "1000", Api.Service(token: "wrong")));
+            Assert.Equal("Xảy ra lỗi kết xuất dữ liệu", (string)Api.Post(check, Api.Service()));
+            Assert.Equal(JTokenType.Null, Api.Post("CashOnline/amtfortranfer?id=1&custodycd=068C000001&afacctno=" + Account, Api.Service(token: "wrong")).Type);
         }
 
         [Fact]
@@ -60,6 +65,7 @@ namespace Tests
             Assert.Equal("Mã xác thực không hợp lệ!", External("1000000", challenge));
             // The whole balance passes the pre-check but not with the fee on top.
             Assert.Equal("Số dư tiền không đủ", External(Withdrawable().ToString()));
+            Assert.Equal("Chuyển khoản không thành công!", (string)Api.Post("CashOnline/TransferExternal", new { ClntCode = Account, ClntBkAcctNo = Bank, Amt = "1000", iorofee = "0", p_usrServiceInfo = Api.Service() }));
         }
 
         static string Internal(string from, string amount, object service)
@@ -91,11 +97,16 @@ namespace Tests
             object bank = new { CUSTID = "068C000001", BANKACC = "777666555", BANKCODE = "BIDV-HN", CITYBANK = "01", p_usrServiceInfo = Api.Service() };
             Assert.Equal("", (string)Api.Post("CashOnline/Transfer2BankRegister", bank));
             Assert.Equal("Đăng ký không thành công: Tài khoản ngân hàng đã được đăng ký", (string)Api.Post("CashOnline/Transfer2BankRegister", bank));
-            Assert.Equal("Vui lòng nhập số tài khoản", (string)Api.Post("CashOnline/Transfer2BankRegister", new { CUSTID = "068C000001", BANKACC = "", CITYBANK = "01" }));
+            Assert.Equal("Vui lòng nhập số tài khoản", (string)Api.Post("CashOnline/Transfer2BankRegister", new { CUSTID = "068C000001", BANKACC = "", CITYBANK = "01", p_usrServiceInfo = Api.Service() }));
+            Assert.Equal("Bạn chưa đăng nhập tài khoản!", (string)Api.Post("CashOnline/Transfer2BankRegister", new { CUSTID = "068C000001", BANKACC = "555", BANKCODE = "BIDV-HN", CITYBANK = "01", p_usrServiceInfo = Api.Service(token: "wrong") }));
 
             JToken added = Api.Post("CashOnline/getBankList?custodycd=068C000001", Api.Service()).Single(b => (string)b["BANKACC"] == "777666555");
             Assert.Equal("BIDV - CN Hà Nội", (string)added["BANKNAME"]);
-            Assert.Equal("", (string)Api.Post("CashOnline/Del_BankAccount?custodycd=068C000001&id=" + added["AUTOID"], Api.Service()));
+            Assert.Equal(JTokenType.Null, Api.Post("CashOnline/getBankList?custodycd=068C000001", Api.Service(token: "wrong")).Type);
+            string delete = "CashOnline/Del_BankAccount?custodycd=068C000001&id=" + added["AUTOID"];
+            Assert.Equal("Bạn chưa đăng nhập tài khoản!", (string)Api.Post(delete, Api.Service(token: "wrong")));
+            Assert.Equal("Tài khoản ngân hàng không tồn tại", (string)Api.Post("CashOnline/Del_BankAccount?custodycd=068C000002&id=" + added["AUTOID"], Api.Service()));
+            Assert.Equal("", (string)Api.Post(delete, Api.Service()));
             Assert.DoesNotContain(Api.Post("CashOnline/getBankList?custodycd=068C000001", Api.Service()), b => (string)b["BANKACC"] == "777666555");
         }
     }

@@ -37,6 +37,7 @@ namespace Tests
             Assert.Equal("error", Post(submit + "1003", Api.Service(token: "wrong")));
             Assert.Equal("Số PIN không hợp lệ", Post(submit + "1003", Api.Service("000000")));
             Assert.Equal("-1", Post(submit + ","));
+            Assert.Equal("-1", Post(submit + "9999"));
 
             Assert.Equal("", Post(submit + "1003,1001"));
             Assert.All(Orders().Where(o => new[] { "1001", "1003" }.Contains((string)o["ORDERID"])), o => Assert.Equal("Y", (string)o["CONFIRMED"]));
@@ -60,6 +61,7 @@ namespace Tests
             Assert.Equal("Bạn chưa đăng ký chức năng này!", Transfer("VNM", "100", Api.Service("654321", "LAN02"), "0001000021"));
             Assert.Equal("Không có mã CK nào được chọn", Transfer(null, null));
             Assert.Equal("Số lượng chứng khoán chuyển vượt quá số lượng hiện có", Transfer("VNM", "100000"));
+            Assert.Equal("Số lượng không hợp lệ", Transfer("VNM", "0"));
 
             decimal from = Held("0001000011", "VNM"), to = Held("0001000012", "VNM");
             Assert.Equal("", Transfer("VNM", "100"));

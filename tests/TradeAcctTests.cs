@@ -7,9 +7,9 @@ namespace Tests
 {
     public class TradeAcctTests
     {
-        static JToken Post(string path)
+        static JToken Post(string path, string token = "mobileapp-token")
         {
-            return Api.Post("TradeAcct/" + path, Api.Service());
+            return Api.Post("TradeAcct/" + path, Api.Service(token: token));
         }
 
         static JToken Deal(string id)
@@ -57,7 +57,9 @@ namespace Tests
             Assert.Equal(2, ((JArray)Post(period + "&symbol=")).Count);
             JToken ssi = Post(period + "&symbol=SSI").Single();
             Assert.Equal(200m, (decimal)ssi["dbamt"]);
+            Assert.Equal(0m, (decimal)ssi["cramt"]);
             Assert.Equal(DateTime.Today.AddDays(-10).ToString("dd-MM-yyyy"), (string)ssi["txdate"]);
+            Assert.Equal(JTokenType.Null, Post(period + "&symbol=", "wrong").Type);
         }
 
         [Fact]
@@ -66,6 +68,10 @@ namespace Tests
             Assert.Equal(2, ((JArray)Post("GetRegisterPolicyList?custid=0001000001")).Count);
             Assert.Equal("RE001", (string)Post("GetBrokerByCustID?custid=0001000001&ismg=Y").Single()["reacctno"]);
             Assert.Equal("Gói dịch vụ không tồn tại", (string)Post("RegisterPolicy?custid=0001000001&actype=P09&brokerid=RE002"));
+            Assert.Equal(JTokenType.Null, Post("GetRegisterPolicyList?custid=0001000001", "wrong").Type);
+            Assert.Equal(JTokenType.Null, Post("GetBrokerByCustID?custid=0001000001&ismg=Y", "wrong").Type);
+            Assert.Equal(JTokenType.Null, Post("GetInfoRegisterPolicy?custid=0001000001", "wrong").Type);
+            Assert.Equal("Cannot logon Service", (string)Post("RegisterPolicy?custid=0001000001&actype=P02&brokerid=RE002", "wrong"));
 
             Assert.Equal("", (string)Post("RegisterPolicy?custid=0001000001&actype=P02&brokerid=RE002"));
             JToken info = Post("GetInfoRegisterPolicy?custid=0001000001");
@@ -80,6 +86,8 @@ namespace Tests
             Assert.Equal("Nguồn 1", (string)deal["RRTYPE"]);
             Assert.Equal(10000m, (decimal)deal["FEEAMT"]);
             Assert.Equal(Api.WorkingDay(DateTime.Today.AddDays(89)), (DateTime)deal["NEWOVERDUEDATE"]);
+            Assert.Equal(JTokenType.Null, Post("GetNewMargin?afacctno=0001000012&custodycdlogin=068C000001", "wrong").Type);
+            Assert.Equal(JTokenType.Null, Api.Post("TradeAcct/GetNewMargin?afacctno=0001000012&custodycdlogin=068C000001").Type);
         }
 
         [Fact]
@@ -88,6 +96,8 @@ namespace Tests
             Assert.Equal("90", (string)Post("GETVARVALUESYSVAR?pv_varname=MAXEXTENDDAYS&pv_grname=SYSTEM"));
             Assert.Equal("null", (string)Post("GETVARVALUESYSVAR?pv_varname=NONE&pv_grname=SYSTEM"));
             Assert.Equal(3000m, (decimal)Post("getDebtLiquidationFees?pv_feecode=0015&pv_amount=1000000"));
+            Assert.Equal("Cannot logon Service", (string)Post("GETVARVALUESYSVAR?pv_varname=MAXEXTENDDAYS&pv_grname=SYSTEM", "wrong"));
+            Assert.Equal(0m, (decimal)Post("getDebtLiquidationFees?pv_feecode=0015&pv_amount=1000000", "wrong"));
         }
 
         static string Extend(string date, object service = null)
@@ -128,8 +138,9 @@ namespace Tests
         public void getissuerecordhis_lists_the_loan_history_of_the_period()
         {
             string path = "TradeAcct/getissuerecordhis?custodycd=068C000001&afacctno=0001000012";
-            Assert.Equal(2, ((JArray)Api.Post(path + "&f_date=" + Api.Day(-90) + "&t_date=" + Api.Day(0))).Count);
-            Assert.Equal(JTokenType.Null, Api.Post(path + "&f_date=" + Api.Day(-10) + "&t_date=" + Api.Day(0)).Type);
+            Assert.Equal(2, ((JArray)Api.Post(path + "&f_date=" + Api.Day(-90) + "&t_date=" + Api.Day(0), Api.Service())).Count);
+            Assert.Equal(JTokenType.Null, Api.Post(path + "&f_date=" + Api.Day(-10) + "&t_date=" + Api.Day(0), Api.Service()).Type);
+            Assert.Equal(JTokenType.Null, Api.Post(path + "&f_date=" + Api.Day(-90) + "&t_date=" + Api.Day(0), Api.Service(token: "wrong")).Type);
         }
     }
 }

@@ -167,12 +167,12 @@ namespace SelveNor.ChartControl
         }
 
         /// <summary>
-        /// floor_code is not used. valueMinIndex is cut at "." and parsed, so with a comma-decimal
-        /// culture "1234,5" fails int.Parse and throws.
+        /// floor_code is not used. valueMinIndex is written with the invariant culture, cut at "."
+        /// and parsed.
         /// </summary>
         public ChartArea CreateChartAreaIndex(string floor_code, double valueMinIndex)
         {
-            string strvalueMinIndex = valueMinIndex.ToString();
+            string strvalueMinIndex = valueMinIndex.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (strvalueMinIndex.IndexOf(".") > -1)
             {
                 strvalueMinIndex = strvalueMinIndex.Substring(0, strvalueMinIndex.IndexOf("."));

@@ -67,13 +67,14 @@ namespace SelveNor.Controllers
         }
 
         [HttpPost]
-        public JsonResult<SignOnModel> ChangeAccount(string userName, string afacctno)
+        public JsonResult<SignOnModel> ChangeAccount([FromBody]usrServiceInfo p_usrServiceInfo, string userName, string afacctno)
         {
             CustomMembershipProvider cus = new CustomMembershipProvider();
             UsrInfoRepository repository = new UsrInfoRepository();
             SignOnModel objSignOnModel = null;
             try
             {
+                if (!new usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return Json<SignOnModel>(null);
                 //Thực hiện đổi tài khoản
                 string resultValue = repository.sp_usrinfo_update(userName, afacctno);
                 objSignOnModel = cus.GetUserInfo(userName,true);

@@ -139,7 +139,11 @@ namespace SelveNor.Controllers
                             + "  IP:" + SelveNor.Commonlib.CommonLib.GetUser_IP());
                 return Models.MSGERROR;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                WebApiApplication.log.Error("TransferExternal:" + ex.Message);
+                Models.MSGERROR = "Chuyển khoản không thành công!";
+            }
             finally
             {
                 _repos = null;
@@ -155,6 +159,7 @@ namespace SelveNor.Controllers
             string strReturn = "";
             try
             {
+                if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return "Bạn chưa đăng nhập tài khoản!";
                 DataSet dsDescttrflist = _repos.GetDesttrfList(p_account);
                 if (dsDescttrflist.Tables[0].Rows.Count > 0)
                 {
@@ -175,6 +180,7 @@ namespace SelveNor.Controllers
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("checkcashtransfer:" + ex.Message);
+                strReturn = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
@@ -186,6 +192,7 @@ namespace SelveNor.Controllers
         {
             try
             {
+                if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return null;
                 TradeAcctRepository cashOnline = new TradeAcctRepository();
                 BALANCEFLEXModel balanceFlex = cashOnline.sp_mrgntrade_get(custodycd, afacctno);
                 if (balanceFlex == null)
@@ -250,7 +257,11 @@ namespace SelveNor.Controllers
                     strErrmsg = string.Empty;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                WebApiApplication.log.Error("TransferInternal:" + ex.Message);
+                strErrmsg = "Chuyển khoản không thành công!";
+            }
             finally
             {
                 _repos = null; p_usrServiceInfoCheck = null;
@@ -266,6 +277,7 @@ namespace SelveNor.Controllers
             {
                 _repos = new CashOnlineRepository();
                 dlllst = new List<SelectListItem>();
+                if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(model.p_usrServiceInfo)) return "Bạn chưa đăng nhập tài khoản!";
                 string custid = model.CUSTID;
 
                 string bankacc = model.BANKACC;
@@ -323,6 +335,7 @@ namespace SelveNor.Controllers
             {
                 _repos = null;
                 dlllst = null;
+                model.MSGERROR = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
@@ -337,6 +350,7 @@ namespace SelveNor.Controllers
             BankRegisterModel model = new BankRegisterModel();
             List<BankRegisterModel> lstmodel = new List<BankRegisterModel>();
             CashOnlineRepository _repos = new CashOnlineRepository();
+            if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return null;
             string custid = custodycd;
             DataSet dsres = new DataSet();
             dsres = _repos.get_BANKACCOUNT_LIST(custid);
@@ -365,6 +379,11 @@ namespace SelveNor.Controllers
             try
             {
                 _repos = new CashOnlineRepository();
+                if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return "Bạn chưa đăng nhập tài khoản!";
+                bool owned = false;
+                foreach (DataRow dr in _repos.get_BANKACCOUNT_LIST(custodycd).Tables[0].Rows)
+                    owned = owned || dr["AUTOID"].ToString() == id;
+                if (!owned) return "Tài khoản ngân hàng không tồn tại";
                 strReturn = _repos.del_bankaccount(id);
                 WebApiApplication.log.Info(
                         "Del_BankAccount:" +
@@ -376,6 +395,7 @@ namespace SelveNor.Controllers
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("Del_BankAccount" + ex.Message);
+                strReturn = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
@@ -383,14 +403,15 @@ namespace SelveNor.Controllers
             return strReturn;
         }
 
-        [HttpGet]
-        public System.Web.Http.Results.JsonResult<List<SelectListItem>> GetDesttrfList(string p_account)
+        [HttpPost]
+        public System.Web.Http.Results.JsonResult<List<SelectListItem>> GetDesttrfList([FromBody] usrServiceInfo p_usrServiceInfo, [FromUri] string p_account)
         {
             CashOnlineRepository _repos = new CashOnlineRepository();
             Feemaster Models = new Feemaster();
             List<SelectListItem> lst = new List<SelectListItem>();
             try
             {
+                if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return Json<List<SelectListItem>>(null);
                 _repos = new CashOnlineRepository();
                 DataSet ds = _repos.GetDesttrfList(p_account);
                 for (int i = ds.Tables[0].Rows.Count, k = 0; k < i; k++)

@@ -86,6 +86,7 @@ namespace SelveNor.Controllers
                 OrderRecordConfirmRepository vcRigBookAccount = new OrderRecordConfirmRepository();
                 string[] orderidList = p_orderid.Split(',');
                 int isuccess = 0;
+                int ifailed = 0;
                 WebApiApplication.log.Info("orderidList.Length:" + orderidList.Length);
                 if (orderidList.Length > 0)
                 {
@@ -95,12 +96,13 @@ namespace SelveNor.Controllers
                         {
                             strReturn = vcRigBookAccount.SUBMITCONFIRMORDER(orderidList[i],"", p_custid, Commonlib.CommonLib.GetUser_IP(), p_platform, p_confirm, "", "");
                             WebApiApplication.log.Info("SUBMITCONFIRMORDER strReturn:" + strReturn);
-                            isuccess++;
+                            if (strReturn.Length == 0) isuccess++;
+                            else ifailed++;
                         }
                     }
                 }
 
-                if(isuccess > 0){
+                if(isuccess > 0 && ifailed == 0){
                     strReturn = "";
                 }else{
                     strReturn = "-1";
@@ -109,6 +111,7 @@ namespace SelveNor.Controllers
             catch (Exception e)
             {
                 WebApiApplication.log.Error("SUBMITCONFIRMORDER ex:" + e.Message);
+                strReturn = "-1";
             }
 
 

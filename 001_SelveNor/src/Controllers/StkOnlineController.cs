@@ -71,10 +71,16 @@ namespace SelveNor.Controllers
                     symbol = Model.StktranferList[i].Stkcode;
                     decimal.TryParse(Model.StktranferList[i].Qty, out quantity);
                     if (quantity<=0)
-                        strReturn = "Số lượng không hợp lệ";
+                    {
+                        strReturn += "Số lượng không hợp lệ";
+                        continue;
+                    }
                     //
                     if(!(symbol.Length >0))
-                        strReturn = "Mã chứng khoán không hợp lệ";
+                    {
+                        strReturn += "Mã chứng khoán không hợp lệ";
+                        continue;
+                    }
                     
                     //Hieu chinh
                     //tao loi day chuyen chuyen cho mã chứng khoán tiếp theo chứ không exit

@@ -52,6 +52,7 @@ namespace SelveNor.Controllers
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("GetTradeAcct:" + ex.Message);
+                result = null;
             }
             finally
             {
@@ -267,6 +268,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GET_INFO_REGISTER_POLICY custid:" + custid);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetInfoRegisterPolicy(custid);
@@ -304,6 +306,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GET_REGISTER_POLICY_LIST custid:" + custid);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetRegisterPolicyList(custid);
@@ -351,6 +354,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GetStockStatementInfo CurrentAcctno:"+ CurrentAcctno + " fromdate:" + fromdate+ " todate:"+ todate+ " symbol:"+ symbol);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetStockStatementInfo( CurrentAcctno,  fromdate,  todate,  symbol);
@@ -365,8 +369,8 @@ namespace SelveNor.Controllers
                         var objRow = ds.Tables[0].Rows[i];
                       
                             model.symbol = objRow["TRAN_SYMBOL"]==null? string.Empty: objRow["TRAN_SYMBOL"].ToString();
-                            model.cramt = objRow["SE_CREDIT_AMT"] == null? decimal.Zero: decimal.Parse(objRow["SE_CREDIT_AMT"].ToString());
-                            model.dbamt = objRow["SE_DEBIT_AMT"] == null? decimal.Zero: decimal.Parse(objRow["SE_DEBIT_AMT"].ToString());
+                            model.cramt = objRow["SE_CREDIT_AMT"] == DBNull.Value? decimal.Zero: decimal.Parse(objRow["SE_CREDIT_AMT"].ToString());
+                            model.dbamt = objRow["SE_DEBIT_AMT"] == DBNull.Value? decimal.Zero: decimal.Parse(objRow["SE_DEBIT_AMT"].ToString());
                             model.txdate = (objRow["BUSDATE"] == null || string.Empty.Equals(objRow["BUSDATE"].ToString()))? string.Empty: DateTime.Parse(objRow["BUSDATE"].ToString()).ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
                             model.txdesc = objRow["TXDESC"] == null ? string.Empty : objRow["TXDESC"].ToString();
                        
@@ -397,6 +401,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GET_BROKER_BY_CUSTID custid:" + custid);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetBrokerByCustID(custid, ismg);
@@ -441,7 +446,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
-                
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return "Cannot logon Service";
 
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                  returnVal = tradeAcctRepository.RegisterPolicy(custid, actype, brokerid);
@@ -461,6 +466,7 @@ namespace SelveNor.Controllers
     public IList<AdvanceModel> GetNewMargin(usrServiceInfo p_usrServiceInfo, [FromUri] string afacctno, string custodycdlogin)
     {
             AdvanceRepository adRep = new AdvanceRepository();
+            if (!new usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return null;
 
             WebApiApplication.log.Info("GET_MARGIN_CALL:" + custodycdlogin + afacctno + p_usrServiceInfo.userlogon);
 
@@ -479,6 +485,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return "Cannot logon Service";
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.getVarvalueSysvar(pv_varname, pv_grname);
                 if (ds.Tables[0].Rows.Count > 0)
@@ -503,6 +510,7 @@ namespace SelveNor.Controllers
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return decimal.Zero;
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 return tradeAcctRepository.getDebtLiquidationFees(pv_feecode, pv_amount);
             }
@@ -577,12 +585,13 @@ namespace SelveNor.Controllers
 
         [SwaggerOperation("getissuerecordhis")]
         [System.Web.Http.HttpPost]
-        public IList<IssueTecordHisModel> getissuerecordhis( string custodycd, string afacctno, string f_date, string t_date)
+        public IList<IssueTecordHisModel> getissuerecordhis(usrServiceInfo p_usrServiceInfo, string custodycd, string afacctno, string f_date, string t_date)
         {
             usrServiceInfoCheck objgetInboxlistCheckService = null;
             try
             {
                 objgetInboxlistCheckService = new usrServiceInfoCheck();
+                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 var lstgetissuerecordhis = tradeAcctRepository.GETISSUERECORDHIS(custodycd, afacctno, f_date, t_date);
                 if (!lstgetissuerecordhis.Any())

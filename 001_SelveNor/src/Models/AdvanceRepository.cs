@@ -638,6 +638,7 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("MobilleAdvancePayment  P_AFACCTNO:" + P_AFACCTNO + " p_amount:" + p_amount + " error:" + ex.Message);
+                strReturn = "Ứng trước không thành công!";
             }
             finally
             {

@@ -563,6 +563,7 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("checkcashtransfer:" + ex.Message);
+                errmsg = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {

@@ -286,7 +286,7 @@ namespace SelveNor.Models
         }
 
         /// <summary>
-        /// Returns the p_errmsg output, or an empty string when the call itself failed.
+        /// Returns the p_errmsg output, or an error message when the call itself failed.
         /// </summary>
         public string sp_listgroup_update(string p_symbollist, string p_logusr)
         {
@@ -312,6 +312,7 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error(ex.Message);
+                _retVal = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
