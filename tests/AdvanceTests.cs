@@ -56,12 +56,12 @@ namespace Tests
             JArray sales = (JArray)Post("GetCashInAdvanceInfo?afacctno=0001000011");
             Assert.Equal(50000000m, sales.Sum(s => (decimal)s["MAXAVLAMT"]));
 
-            // 30M of the older sale (fee 22,500) and 10M of today's (the minimum fee, 10,000); the last sale row and the FEE row are merged.
-            JToken allocation = Post("ALLOCATE_ADVPAYMENT?afacctno=0001000011&totalamt=40000000").Single();
-            Assert.Equal(DateTime.Today, (DateTime)allocation["TXDATE"]);
-            Assert.Equal(10000000m, (decimal)allocation["AMT"]);
-            Assert.Equal(32500m, (decimal)allocation["FEEAMT"]);
-            Assert.Equal(39967500m, (decimal)allocation["FEEAAMT"]);
+            // 30M of the older sale (fee 22,500) and 10M of today's (the minimum fee, 10,000), then the FEE row.
+            JArray allocation = (JArray)Post("ALLOCATE_ADVPAYMENT?afacctno=0001000011&totalamt=40000000");
+            Assert.Equal(new[] { 30000000m, 10000000m, 0m }, allocation.Select(a => (decimal)a["AMT"]));
+            Assert.Equal(DateTime.Today, (DateTime)allocation[1]["TXDATE"]);
+            Assert.Equal(32500m, (decimal)allocation[2]["FEEAMT"]);
+            Assert.Equal(39967500m, (decimal)allocation[2]["FEEAAMT"]);
 
             Assert.Equal("", (string)Post("MobilleAdvancePayment?p_afacctno=0001000011&p_amount=40000000&p_fee=32500"));
             Assert.Equal(10000000m, ((JArray)Post("GetCashInAdvanceInfo?afacctno=0001000011")).Sum(s => (decimal)s["MAXAVLAMT"]));

@@ -25,6 +25,7 @@ namespace Tests
             Assert.Equal(80000000m, (decimal)balance["BALDEFOVD"]);
             Assert.Equal("N", (string)balance["ISMARGIN"]);
             Assert.Equal(0m, (decimal)balance["CALLDAY"]);
+            Assert.Equal(JTokenType.Null, Post("GetTradeAcct?afacctno=0009999999&custodycd=068C000002").Type);
         }
 
         [Fact]
@@ -128,6 +129,7 @@ namespace Tests
             Assert.Equal("Tổng nợ tái ký phải lớn hơn 0!", Pay("1000000", "-1"));
             Assert.Equal("error!", Pay("1000000", "1000000", Api.Service(token: "wrong")));
             Assert.Equal("Số tiền trả vượt quá nợ gốc", Pay("9000000", "9000000"));
+            Assert.Equal("Xảy ra lỗi kết xuất dữ liệu", Pay("1.000.000", "1000000"));
 
             decimal paid = (decimal)Deal("102")["PAID"];
             Assert.Equal("", Pay("1000000", "1000000"));

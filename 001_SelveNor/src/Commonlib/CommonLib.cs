@@ -248,6 +248,24 @@ namespace SelveNor.Commonlib
             { }
             return FREEEXTMargin;
         }
+
+        /// <summary>
+        /// Releases a service client's channel: closes it, or aborts it when it is faulted or the
+        /// close fails. A null client is left as it is.
+        /// </summary>
+        public static void CloseClient(System.ServiceModel.ICommunicationObject client)
+        {
+            if (client == null) return;
+            try
+            {
+                if (client.State == System.ServiceModel.CommunicationState.Faulted) client.Abort();
+                else client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
+        }
         #endregion
 
 

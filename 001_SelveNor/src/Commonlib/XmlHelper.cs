@@ -249,7 +249,7 @@ namespace SelveNor.Commonlib
         /// <summary>
         /// Replaces the value of any attribute on the matched nodes whose value equals the key
         /// value. The attribute name strKeyAttribute plays no part in the match. The ref string is
-        /// rewritten even when nothing matched.
+        /// rewritten even when nothing matched, and true comes back once it is.
         /// </summary>
         public static bool SetAttribute(ref string strXMLContent, string strKeyAttribute, string strKeyAttributeValue, string strNewKeyAttributeValue, string strMSGMUTIL, string strMSG)
         {
@@ -279,11 +279,11 @@ namespace SelveNor.Commonlib
                 }
                 strReturnXML = xmlDoc.InnerXml;
                 strXMLContent = strReturnXML;
+                bResult = true;
 
             }
             catch
             {
-                // bResult is never set to true on any path.
                 bResult = false;
             }
             finally

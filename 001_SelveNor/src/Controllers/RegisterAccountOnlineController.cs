@@ -107,7 +107,7 @@ namespace SelveNor.Controllers
             ClntCompleteAccount = ClntCompleteAccount == null ? "uncheck" : ClntCompleteAccount;
 
             model.ClntNatnty = (ClntNatnty.Equals("checked") || ClntNatnty.Equals("on")) ? "1" : "0";
-            model.ClntSPDV = ClntSPDV.Equals("checked") ? "1" : "0";
+            model.ClntSPDV = (ClntSPDV.Equals("checked") || ClntSPDV.Equals("on")) ? "1" : "0";
 
             model.ClntPelsaniaContact = (ClntPelsaniaContact.Equals("checked") || ClntPelsaniaContact.Equals("on")) ? "1" : "0";
 

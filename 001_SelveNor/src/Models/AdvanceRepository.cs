@@ -102,7 +102,7 @@ namespace SelveNor.Models
             }
             finally
             {
-
+                CommonLib.CloseClient(v_client);
             }
             return lstResult;
         }
@@ -150,6 +150,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(_client_OraDb);
                 _client_OraDb = null;
             }
             return re;
@@ -188,8 +189,8 @@ namespace SelveNor.Models
             DataSet result = new DataSet();
             List<AdvanceModel> lstResult = new List<AdvanceModel>();
             string strReturn = "";
-            string f_date = "25/02/2020";
-            string t_date = "03/03/2020";
+            string f_date = DateTime.Today.AddDays(-7).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            string t_date = DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             string status = "";
             string advplace = "";
             Dictionary<string, string> mpNameValue;
@@ -294,7 +295,7 @@ namespace SelveNor.Models
         {
             string strReturn = "";
             string p_AUTOID = abjAdvanceModel.AUTOID;
-            string p_ExtendDate = "20/03/2018";
+            string p_ExtendDate = abjAdvanceModel.NEWOVERDUEDATE.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             string p_fee = abjAdvanceModel.FEEAMT.ToString();
             string p_description = "";
             string p_tlid = "";
@@ -311,7 +312,7 @@ namespace SelveNor.Models
             v_client = new OnlineTradingWcfClient();
             mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType, arrKey);
 
-
+            if (mpNameValue[C_COREFSS_ERRCODE] != "0") strReturn = mpNameValue[C_COREFSS_ERRMSG];
             return strReturn;
         }
 
@@ -341,7 +342,7 @@ namespace SelveNor.Models
             v_client = new OnlineTradingWcfClient();
             mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType, arrKey);
 
-
+            if (mpNameValue[C_COREFSS_ERRCODE] != "0") strReturn = mpNameValue[C_COREFSS_ERRMSG];
             return strReturn;
         }
         /// <summary>
@@ -435,6 +436,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return objresult;
@@ -531,6 +533,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
                 result = null;
             }
@@ -565,9 +568,9 @@ namespace SelveNor.Models
                 CultureInfo provider = CultureInfo.InvariantCulture;
                 if (rowcount > 0)
                 {
-                    ALLOCATE_ADVPAYMENTModel adv = new ALLOCATE_ADVPAYMENTModel();
                     for(int i =0; i < rowcount; i++)
                     {
+                        ALLOCATE_ADVPAYMENTModel adv = new ALLOCATE_ADVPAYMENTModel();
                         DataRow dr = result.Tables[0].Rows[i];
                         if (dr["TXDATE"].ToString() == "FEE")
                         {
@@ -581,8 +584,8 @@ namespace SelveNor.Models
                             adv.AMT = decimal.Parse(dr["AMT"].ToString());
                             adv.AAMT = decimal.Parse(dr["AAMT"].ToString());
                         }
+                        objresult.Add(adv);
                     }
-                    objresult.Add(adv);
                 }
 
             }
@@ -593,6 +596,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
                 strReturn = null;
             }
@@ -642,6 +646,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return strReturn;

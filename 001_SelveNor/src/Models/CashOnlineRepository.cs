@@ -18,8 +18,8 @@ namespace SelveNor.Models
 
     /// <summary>
     /// Repository that wraps calls to the back-office trading service and the Oracle fee lookup for
-    /// cash transfers, bank accounts and SMS OTP. Each method opens its own client and clears the
-    /// shared field in finally, so one instance should not serve two calls at once.
+    /// cash transfers, bank accounts and SMS OTP. Each method opens its own client and closes and
+    /// clears the shared field in finally, so one instance should not serve two calls at once.
     /// </summary>
     public class CashOnlineRepository
     {
@@ -36,7 +36,7 @@ namespace SelveNor.Models
         /// <summary>
         /// Lay danh sach bao cao
         /// </summary>
-        public void getCashTransferList(string p_CUSTODYCD,
+        public DataSet getCashTransferList(string p_CUSTODYCD,
                                         string p_AFACCTNO,
                                         string p_F_DATE,
                                         string p_T_DATE,
@@ -44,6 +44,11 @@ namespace SelveNor.Models
         {
             string strFunctionName = "GETTRANSFERRECORD";
             string strCategory = "Orders";
+            DataSet dsBiz = null;
+            if (p_STATUS == "")
+            {
+                p_STATUS = "All";
+            }
 
             string[] paramName = { "p_functionname", "CUSTODYCD", "AFACCTNO", "F_DATE", "T_DATE", "STATUS" };
             Object[] paramValue = { strFunctionName,
@@ -61,14 +66,10 @@ namespace SelveNor.Models
             {
                 v_client = new OnlineTradingWcfClient();
                 //Dang ket noi den he thong
-                if (p_STATUS == "")
-                {
-                    p_STATUS = "All";
-                }
 
-                // The report XML returned here is kept only in a local and the method returns
-                // void, so callers get nothing back; exceptions are logged and swallowed.
+                // The report XML is returned as a DataSet; exceptions are logged and give null.
                 v_strErrorCode = v_client.ExecBOReport(strFunctionName, strCategory, paramName, paramValue, paramType);
+                dsBiz = XmlHelper.ConvertXMLToDataSet(v_strErrorCode);
 
             }
             catch (Exception ex)
@@ -78,9 +79,10 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
-
+            return dsBiz;
         }
 
         /// <summary>
@@ -94,7 +96,7 @@ namespace SelveNor.Models
             {
                 v_client = new OnlineTradingWcfClient();
 
-                // Returns the raw service reply; an empty string comes back if the call throws.
+                // Returns the raw service reply; an error message comes back if the call throws.
                 output = v_client.CashTransferInternal(pv_strAccount, pv_strToAccount, pv_Amount,pv_strDesc);
                 WebApiApplication.log.Info("CashInternalTransfer:" + output);
                 // The back-office code -670043 is turned into a Vietnamese message saying the
@@ -105,9 +107,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error(ex.Message);
+                output = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return output;
@@ -156,8 +160,7 @@ namespace SelveNor.Models
 
                 dicRs = v_client.ExecBOFunction(strFunctionName, strCategory, paramName, paramValue, paramType, paramDirection);
                 // An error code of "0" means success and yields an empty string; otherwise the
-                // back-office message is returned. An exception also yields an empty string, so
-                // callers cannot tell a failure from success by the return value alone.
+                // back-office message is returned. An exception yields an error message.
                 if (dicRs[C_COREFSS_ERRCODE] == "0")
                     errmsg = string.Empty;
                 else
@@ -166,9 +169,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error(ex.Message);
+                errmsg = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return errmsg;
@@ -203,6 +208,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return dsBiz;
@@ -240,6 +246,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return dsBiz;
@@ -279,6 +286,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return dsBiz;
@@ -313,6 +321,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return dsBiz;
@@ -360,9 +369,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error(ex.Message);
+                errmsg = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return errmsg;
@@ -386,7 +397,7 @@ namespace SelveNor.Models
                 String l_strCategory = "CI";
 
                 // Deletes the saved external bank account identified by p_autoid. An empty return
-                // means success or a caught exception.
+                // means success.
                 String[] paramName = { "p_autoid", C_COREFSS_ERRCODE, C_COREFSS_ERRMSG };
                 Object[] paramValue = { p_autoid, err_code, err_msg};
                 string[] paramType = { "VARCHAR2", "VARCHAR2", "VARCHAR2" };
@@ -402,9 +413,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("del_bankaccount:" + ex.Message);
+                errmsg = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return errmsg;
@@ -464,6 +477,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
             }
             return result;
         }
@@ -504,6 +518,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
             }
             return blValue;
         }
@@ -567,6 +582,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return errmsg;
@@ -584,7 +600,7 @@ namespace SelveNor.Models
             Feemaster fee = new Feemaster();
             IList<Feemaster> dTehFeemaster=null;
             // Reads from the Oracle service instead of the trading WCF client. The connection is
-            // opened in try and always closed in finally.
+            // opened in try and always closed (aborted when faulted) in finally.
             ORADBSoapClient myOra = new ORADBSoapClient();
             try
             {
@@ -614,7 +630,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                myOra.Close();
+                CommonLib.CloseClient(myOra);
             }
 
             return fee;

@@ -75,6 +75,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(v_client);
                 v_client = null;
             }
             return v_return;
@@ -106,10 +107,17 @@ namespace SelveNor.Models
             string[] paramValue = { p_custodycd, p_err_code, errmsg, p_ipaddress, p_via, p_validationtype, p_devicetype, p_device };
             string[] paramType = { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string[] paramDirection = { "1", "2", "2", "1", "1", "1", "1", "1" };
-            // There is no try/catch, so a service failure or a missing key in dicRs throws
+            // There is no catch, so a service failure or a missing key in dicRs throws
             // straight to the caller.
-            v_client = new OnlineTradingWcfClient();
-            dicRs = v_client.ExecBOFunction(strFunctionName, strCategory, paramName, paramValue, paramType, paramDirection);
+            try
+            {
+                v_client = new OnlineTradingWcfClient();
+                dicRs = v_client.ExecBOFunction(strFunctionName, strCategory, paramName, paramValue, paramType, paramDirection);
+            }
+            finally
+            {
+                CommonLib.CloseClient(v_client);
+            }
             // Logs the request details with the back-office error code and message.
             WebApiApplication.log.Info("ONLINEORDERREGISTER " + p_custodycd + " " + p_ipaddress + " " + p_via + " " + p_validationtype + " " + p_devicetype + " " + p_device + " " + dicRs[C_COREFSS_ERRCODE] + " | " + dicRs[C_COREFSS_ERRMSG]);
             if (dicRs[C_COREFSS_ERRCODE] == "0")
@@ -146,8 +154,15 @@ namespace SelveNor.Models
             string[] paramType = { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
 
 
-            v_client = new OnlineTradingWcfClient();
-            p_boxml = v_client.ExecBOReport(strFunctionName, strCategory, paramName, paramValue, paramType);
+            try
+            {
+                v_client = new OnlineTradingWcfClient();
+                p_boxml = v_client.ExecBOReport(strFunctionName, strCategory, paramName, paramValue, paramType);
+            }
+            finally
+            {
+                CommonLib.CloseClient(v_client);
+            }
             // Throws if the reply holds no table, because Tables[0] is read without a check.
             dsBiz = XmlHelper.ConvertXMLToDataSet(p_boxml);
             WebApiApplication.log.Info("GETCONFIRMORDERRECORD:" + p_boxml);
@@ -216,8 +231,15 @@ namespace SelveNor.Models
             string[] paramValue = { p_orderid, p_userid, p_custid, p_ipadrress, pv_strerrorcode };
             string[] paramType = { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string[] paramDirection = { "1", "1", "1", "1", "2" };
-            v_client = new OnlineTradingWcfClient();
-            dicRs = v_client.ExecBOFunction(strFunctionName, strCategory, paramName, paramValue, paramType, paramDirection);
+            try
+            {
+                v_client = new OnlineTradingWcfClient();
+                dicRs = v_client.ExecBOFunction(strFunctionName, strCategory, paramName, paramValue, paramType, paramDirection);
+            }
+            finally
+            {
+                CommonLib.CloseClient(v_client);
+            }
             WebApiApplication.log.Info("SUBMITCONFIRMORDER p_orderid:" + p_orderid + " " + p_userid + " " + p_custid + " " + p_ipadrress + " " + pv_strerrorcode + " " + p_via + " " + p_validationtype + " " + p_devicetype + " " + p_device + " " + dicRs["pv_strerrorcode"]);
             // "0" means the order was confirmed and yields an empty string. Otherwise the raw
             // error code, not a message, is returned.

@@ -51,8 +51,8 @@ namespace SelveNor.Models
             }
             finally
             {
-                // Runs even when Open threw, so Close can itself throw out of this method.
-                client.Close();
+                // Runs even when Open threw; a faulted client is aborted instead of closed.
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;
@@ -126,7 +126,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;
@@ -138,8 +138,7 @@ namespace SelveNor.Models
         /// </summary>
         public string sp_symbollist_search(string p_logusr)
         {
-            // Stays empty when the call fails, so a caller cannot tell a failure from an empty
-            // list.
+            // Null when the call fails, so a caller can tell a failure from an empty list.
             string _return = string.Empty;
 
             SelveNor.ServiceOraDb.ORADBSoapClient client = new SelveNor.ServiceOraDb.ORADBSoapClient();
@@ -166,10 +165,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error(ex.Message);
+                _return = null;
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;
@@ -241,7 +241,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;
@@ -279,7 +279,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;
@@ -316,7 +316,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _retVal;
@@ -353,7 +353,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;            
@@ -390,7 +390,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                client.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(client);
             }
 
             return _return;

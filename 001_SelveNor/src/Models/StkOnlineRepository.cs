@@ -44,7 +44,7 @@ namespace SelveNor.Models
                 _retDic = v_client.ExecBOFunction(v_ocmmand, v_strModName, aPName, aPValue, aPType, aPMode);
 
                 // Throws KeyNotFoundException if the dictionary lacks the code key. The catch then
-                // returns an empty string, which reads as success.
+                // returns an error message.
                 if (_retDic[C_COREFSS_ERRCODE] == "0")
                     _errorMsg = string.Empty;
                 else
@@ -53,11 +53,13 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error(ex.Message);
+                _errorMsg = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
-                // The WCF client is dropped without Close, and the field is shared, so concurrent
-                // calls on one instance overwrite each other's client.
+                // The WCF client is closed here, and the field is shared, so concurrent calls on
+                // one instance overwrite each other's client.
+                SelveNor.Commonlib.CommonLib.CloseClient(v_client);
                 v_client = null;
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using XMLClient20;
 using AppLibrary.Models;
 
@@ -48,7 +49,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                svOraDb.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(svOraDb);
             }
             return entity;
         }
@@ -80,16 +81,15 @@ namespace SelveNor.Models
             try
             {
                 // Both reports are read as row 0 of table 0; an empty result throws, the exception
-                // is logged, and the method returns a model that was already created but is only
-                // partly filled. If the call fails before the model is created, it returns null.
+                // is logged, and the method returns null.
                 dsCI = GetCIInfoTVB(p_custodycd, p_afacctno);
                 dsInfo11 = GetCIInfo11(p_custodycd, p_afacctno);
                 entity = new BALANCEFLEXModel();
                 DataRow drInfo = dsInfo11.Tables[0].Rows[0];
                 DataRow drCI = dsCI.Tables[0].Rows[0];
                 // decimal.Parse uses the current culture, and a DBNull column turns into an empty
-                // string that throws. Only the three CASH_RECEIVING columns below fall back to 0
-                // when null.
+                // string that throws, which gives null. Only the three CASH_RECEIVING columns below
+                // fall back to 0 when null.
                 entity.ADDAMT = decimal.Parse(drInfo["ADDAMT"].ToString());
                 entity.BANKBALANCE = decimal.Parse(drInfo["BANKBALANCE"].ToString());
                 entity.CALLDAY = decimal.Parse(drInfo["CALLDAY"].ToString());
@@ -186,6 +186,7 @@ namespace SelveNor.Models
             {
                 WebApiApplication.log.Error("sp_mrgntrade_get: p_custodycd: " + p_custodycd + " p_afacctno: " + p_afacctno);
                 WebApiApplication.log.Error(ex.Message);
+                entity = null;
             }
             finally
             {
@@ -201,9 +202,10 @@ namespace SelveNor.Models
         /// <returns>Thông tin khối lượng MUA/BÁN chứng khoán</returns>
         public TradeShareModel sp_sharestrade_get(string p_afacctno, string p_codeid)
         {
-            // Throws when the search returns no rows, or returns null after a logged failure.
-            // Passing an empty code makes the search list every holding.
-            return sp_sharestrade_search(p_afacctno, p_codeid)[0];
+            // Null when the search returns no rows or failed. Passing an empty code makes the
+            // search list every holding.
+            IList<TradeShareModel> entity = sp_sharestrade_search(p_afacctno, p_codeid);
+            return entity != null && entity.Count > 0 ? entity[0] : null;
         }
 
         /// <summary>
@@ -241,7 +243,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                svOraDb.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(svOraDb);
             }
             return entity;
         }
@@ -277,7 +279,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                svOraDb.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(svOraDb);
             }
             return entity;
         }
@@ -308,7 +310,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                svOraDb.Close();
+                SelveNor.Commonlib.CommonLib.CloseClient(svOraDb);
             }
             return null;
         }
@@ -381,8 +383,7 @@ namespace SelveNor.Models
                                                         new string[] { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", 
                                                                 "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2"},
                                                         new string[] { "1", "1", "1", "2", "2", "1", "1", "1", "1", "1" });
-                // A failure is only logged and returns an empty string, which callers cannot tell
-                // apart from success.
+                // A failure is logged and returns an error message; only success is empty.
                 if (strResult[C_COREFSS_ERRCODE] == "0")
                     p_Result = string.Empty;
                 else
@@ -392,9 +393,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("RegisterPolicy" + ex.Message);
+                p_Result = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
 
@@ -421,10 +424,10 @@ namespace SelveNor.Models
                                     "VARCHAR2"
                                 };
             DataSet ds = new DataSet();
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = null;
             try
             {
-                // The client created in the declaration is replaced here before use.
+                // The one client of this call, closed in finally.
                 svOTrade = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
                 result = svOTrade.getDataFromBO(strFuncName, strSchema, paraName, paraValue);
                 WebApiApplication.log.Info("getVarvalueSysvar Result" + result);
@@ -438,6 +441,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
             return ds;
@@ -475,6 +479,10 @@ namespace SelveNor.Models
 
                 WebApiApplication.log.Error("getDebtLiquidationFees().:[" + result + "]", ex);
             }
+            finally
+            {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
+            }
             return 0;
         }
 
@@ -492,7 +500,7 @@ namespace SelveNor.Models
                 // round-tripping through "dd/MM/yyyy"), so comparing it with the parsed extend
                 // date looks only at calendar days. With an extend date equal to today,
                 // p_EXTENDDATE <= nowTime holds and the request is refused.
-                DateTime nowTime = DateTime.ParseExact(DateTime.Now.ToString("dd/MM/yyyy"), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime nowTime = DateTime.ParseExact(DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 DateTime p_EXTENDDATE = System.DateTime.Now;
 
                 try
@@ -519,9 +527,8 @@ namespace SelveNor.Models
 
                 // The principal is parsed with the invariant culture, so the decimal separator
                 // must be '.'. An unparsable value throws into the outer catch and the generic
-                // "cannot extend" message comes back. Zero passes this check, because only
-                // negative values are refused.
-                if (double.Parse(p_PRINAMT, System.Globalization.CultureInfo.InvariantCulture) < 0)
+                // "cannot extend" message comes back. Zero and negative values are refused.
+                if (double.Parse(p_PRINAMT, System.Globalization.CultureInfo.InvariantCulture) <= 0)
                 {
                     return "Nợ gốc phải lớn hơn 0!";
                 }
@@ -559,6 +566,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
 
@@ -585,9 +593,9 @@ namespace SelveNor.Models
                                                      new string[] { "p_AUTOID", "p_PPRINAMT", "p_PINTAMT", "p_PFEEINTAMT", "p_PFEEINTOVDACR", "p_PTOTALAMT",
                                                                      "p_fee", "p_description",
                                                                      "p_tlid", C_COREFSS_ERRCODE, C_COREFSS_ERRMSG,"p_ipaddress", "p_via", "p_validationtype", "p_devicetype", "p_device" },
-                                                     new object[] { p_AUTOID, Convert.ToDouble(p_PPRINAMT).ToString(), Convert.ToDouble(p_PINTAMT).ToString(), Convert.ToDouble(p_PFEEINTAMT).ToString(),
-                                                                     Convert.ToDouble(p_PFEEINTOVDACR).ToString(), Convert.ToDouble(p_PTOTALAMT).ToString(),
-                                                                     Convert.ToDouble(p_fee).ToString(), p_description, "%%",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty},
+                                                     new object[] { p_AUTOID, Convert.ToDouble(p_PPRINAMT, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), Convert.ToDouble(p_PINTAMT, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), Convert.ToDouble(p_PFEEINTAMT, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture),
+                                                                     Convert.ToDouble(p_PFEEINTOVDACR, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), Convert.ToDouble(p_PTOTALAMT, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture),
+                                                                     Convert.ToDouble(p_fee, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), p_description, "%%",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty},
                                                      new string[] { "VARCHAR2", "NUMBER", "NUMBER", "NUMBER", "NUMBER", "NUMBER", "NUMBER", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", 
                                                          "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2"},
                                                      new string[] { "1", "1", "1", "1", "1", "1", "1", "1", "1", "2", "2", "1", "1", "1", "1", "1" });
@@ -600,9 +608,11 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
                 WebApiApplication.log.Error("RegisterPolicy" + ex.Message);
+                p_Result = "Xảy ra lỗi kết xuất dữ liệu";
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
 
@@ -624,7 +634,7 @@ namespace SelveNor.Models
             object[] paraValue = { CUSTODYCD, AFACCTNO, F_DATE, T_DATE };
             string[] paraType = { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string rptXml = "";
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade;
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = null;
             IList<IssueTecordHisModel> fStatementViewList = new List<IssueTecordHisModel>();
             try
             {
@@ -659,6 +669,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
             return fStatementViewList;
@@ -678,7 +689,7 @@ namespace SelveNor.Models
             string[] paraType = { "VARCHAR2" };
             string rptXml = "";
 
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade;
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = null;
             DataSet rptData = new DataSet();
             try
             {
@@ -692,6 +703,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
             return rptData;
@@ -706,7 +718,7 @@ namespace SelveNor.Models
             string[] paraType = { "VARCHAR2" };
             string rptXml = "";
             DataSet rptData = new DataSet();
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade;
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = null;
             try
             {
                 svOTrade = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
@@ -719,6 +731,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
             return rptData;
@@ -734,7 +747,7 @@ namespace SelveNor.Models
             string[] paraType = { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string rptXml = "";
             DataSet rptData = new DataSet();
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade;
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = null;
             try
             {
                 svOTrade = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
@@ -749,6 +762,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
             return rptData;
@@ -764,7 +778,7 @@ namespace SelveNor.Models
             string[] paraType = { "VARCHAR2", "VARCHAR2" };
             string rptXml = "";
             DataSet rptData = new DataSet();
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade;
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient svOTrade = null;
             try
             {
                 svOTrade = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
@@ -777,6 +791,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                SelveNor.Commonlib.CommonLib.CloseClient(svOTrade);
                 svOTrade = null;
             }
             return rptData;

@@ -38,7 +38,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfODB.Close();
+                CommonLib.CloseClient(wcfODB);
             }
             return p_myresult;
         }
@@ -63,7 +63,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfODB.Close();
+                CommonLib.CloseClient(wcfODB);
             }
             return p_myresult;
         }
@@ -88,7 +88,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfODB.Close();
+                CommonLib.CloseClient(wcfODB);
             }
             return p_myresult;
         }
@@ -122,7 +122,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfODB.Close();
+                CommonLib.CloseClient(wcfODB);
             }
             return p_myresult;
         }
@@ -210,7 +210,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfOTrade.Close();
+                CommonLib.CloseClient(wcfOTrade);
             }
             return result;
         }
@@ -234,7 +234,7 @@ namespace SelveNor.Models
                                                                     ,"p_validationtype","p_devicetype","p_device"
                                    };
                 string[] parvalue ={"AMENDMENTORDER",
-                            "", 
+                            p_username, 
                             orderid, 
                             p_afacctno,
                             "",
@@ -308,7 +308,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfOTrade.Close();
+                CommonLib.CloseClient(wcfOTrade);
             }
             return result;
         }
@@ -331,7 +331,7 @@ namespace SelveNor.Models
                                                                     ,"p_validationtype","p_devicetype","p_device"
                                     };
                 object[] parvalue ={"CANCELORDER",
-                                "",
+                                p_username,
                                 orderid,
                                 p_afacctno,
                                 "",
@@ -405,7 +405,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfOTrade.Close();
+                CommonLib.CloseClient(wcfOTrade);
             }
             return result;
         }

@@ -25,7 +25,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfLogOn.Close();
+                CommonLib.CloseClient(wcfLogOn);
             }
             return result;
         }
@@ -51,7 +51,7 @@ namespace SelveNor.Models
             }
             finally
             {
-                wcfODB.Close();
+                CommonLib.CloseClient(wcfODB);
             }
             if ((p_myresult != null) && (p_myresult.Count > 0))
                 return p_myresult[0].NewPassword;
@@ -61,7 +61,7 @@ namespace SelveNor.Models
         public string ChangePassword(string pv_strPassType, string pv_strUserName, string pv_strOldPassword, string pv_strNewPassword)
         {
             string pv_strResult = string.Empty;
-            SelveNor.ServiceOTrade.OnlineTradingWcfClient wcfODB;
+            SelveNor.ServiceOTrade.OnlineTradingWcfClient wcfODB = null;
             string p_sessionCode = string.Empty;
             string p_functionmap = "";
             string p_linkdata = "";
@@ -69,6 +69,8 @@ namespace SelveNor.Models
             {
                 pv_strOldPassword = sp_password_gen(pv_strOldPassword);
                 pv_strNewPassword = sp_password_gen(pv_strNewPassword);
+                if (pv_strOldPassword.Length == 0 || pv_strNewPassword.Length == 0)
+                    return "Đổi mật khẩu không thành công";
                 wcfODB = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
                 pv_strPassType = "LOGIN";
                 pv_strResult = wcfODB.ChangePassword(pv_strPassType, pv_strUserName, pv_strOldPassword, pv_strNewPassword);
@@ -83,6 +85,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(wcfODB);
                 wcfODB = null;
 
             }
@@ -125,6 +128,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(wcfODB);
                 wcfODB = null;
 
             }
@@ -159,6 +163,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(wcfODB);
                 wcfODB = null;
 
             }
@@ -196,6 +201,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(wcfODB);
                 wcfODB = null;
 
             }
@@ -229,6 +235,7 @@ namespace SelveNor.Models
             }
             finally
             {
+                CommonLib.CloseClient(wcfODB);
                 wcfODB = null;
 
             }
