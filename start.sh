@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the back end and starts it on 127.0.0.1: the stand-in back office (stubs/BackOffice),
-# fastcgi-mono-server4 running 001_SelveNor, and nginx in front of it.
+# fastcgi-mono-server4 running SelveNor, and nginx in front of it.
 #   bash start.sh         build and start, then print where the API listens
 #   bash start.sh stop    end what it started
 #   bash start.sh test    start, run the tests, stop
@@ -26,7 +26,7 @@ start() {
     dotnet build SelveNor.slnx -nologo -v q
     (cd stubs/BackOffice/bin/Debug/net48 && exec mono BackOffice.exe $BO_PORT) > "$RUN/backoffice.log" 2>&1 &
     echo $! > "$RUN/backoffice.pid"
-    fastcgi-mono-server4 /applications=/:"$TOP/001_SelveNor" /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUN/fastcgi.log" 2>&1 &
+    fastcgi-mono-server4 /applications=/:"$TOP/SelveNor" /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUN/fastcgi.log" 2>&1 &
     echo $! > "$RUN/fastcgi.pid"
     cat > "$RUN/nginx.conf" <<CONF
 daemon off;
@@ -42,7 +42,7 @@ http {
     scgi_temp_path $RUN/tmp/scgi;
     server {
         listen 127.0.0.1:$API_PORT;
-        root $TOP/001_SelveNor;
+        root $TOP/SelveNor;
         location / {
             fastcgi_pass 127.0.0.1:$FCGI_PORT;
             include /etc/nginx/fastcgi_params;
