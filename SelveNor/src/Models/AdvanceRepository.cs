@@ -38,12 +38,12 @@ namespace SelveNor.Models
                 string P_FUNCTION_NAME = "GET_MARGIN_CALL";
                 string P_ASSEM_NAME = "CI";
                 string[] arrPara = new string[2] { "pv_custodycdlogin", "pv_strAFACCTNO" };
-                object[] arrPara1 = new object[2] { pv_custodycdlogin, pv_strAFACCTNO };
+                object[] arrValue = new object[2] { pv_custodycdlogin, pv_strAFACCTNO };
                 string[] arrType = new string[2] { "VARCHAR2", "VARCHAR2" };
 
                 
                 v_client = new OnlineTradingWcfClient();
-                strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType);
+                strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType);
                 result = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(strReturn);
                 WebApiApplication.log.Info("GET_MARGIN_CALL pv_custodycdlogin:"+pv_custodycdlogin+" "+strReturn);
                 int rowcount = result.Tables[0].Rows.Count;
@@ -89,16 +89,16 @@ namespace SelveNor.Models
                             dtnextworkingdate = obj.CURRDATE.AddDays(89);
                             
                         }
-                        dtnextworkingdate = getNextWorKingDate(dtnextworkingdate);
+                        dtnextworkingdate = getNextWorkingDate(dtnextworkingdate);
 
                         obj.NEWOVERDUEDATE = dtnextworkingdate;
                         lstResult.Add(obj);
                     }
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                WebApiApplication.log.Info("GET_MARGIN_CALL ex:" + e1.Message);
+                WebApiApplication.log.Info("GET_MARGIN_CALL ex:" + ex.Message);
             }
             finally
             {
@@ -112,14 +112,13 @@ namespace SelveNor.Models
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        public DateTime getNextWorKingDate(DateTime dt)
+        public DateTime getNextWorkingDate(DateTime dt)
         {
             DateTime re = DateTime.Now;
             var p_newdate = string.Empty;
             var p_flag = string.Empty;
             var strReturn = string.Empty;
             var p_err_code = "";
-            bool zwithdraw = false;
 
             ORADBSoapClient _client_OraDb = new ORADBSoapClient();
             try
@@ -131,9 +130,9 @@ namespace SelveNor.Models
                 paras.Add(new XParameter("p_newdate", p_newdate, XDataType.String, XDirection.Output, 150));
                 paras.Add(new XParameter("p_flag", p_flag, XDataType.String, XDirection.Output, 10));
 
-                XCommand cmdCheckExistUser = new XCommand("APPEXT", "sp_getnextworkingdate", paras);
+                XCommand cmdNextWorkingDate = new XCommand("APPEXT", "sp_getnextworkingdate", paras);
 
-                String strResult = _client_OraDb.ExecuteNonQuery(cmdCheckExistUser.ToXML());
+                String strResult = _client_OraDb.ExecuteNonQuery(cmdNextWorkingDate.ToXML());
 
                 XResult xResult = new XResult(strResult);
                 p_err_code = xResult.ToValueOutput("p_flag");
@@ -145,7 +144,6 @@ namespace SelveNor.Models
             catch (Exception ex)
             {
 
-                zwithdraw = false;
                 WebApiApplication.log.Error(ex.Message);
             }
             finally
@@ -198,12 +196,12 @@ namespace SelveNor.Models
             string P_FUNCTION_NAME = "GETADVANCERECORD";
             string P_ASSEM_NAME = "CI";
             string[] arrPara = new string[5] { "AFACCTNO", "F_DATE", "T_DATE", "STATUS", "ADVPLACE" };
-            object[] arrPara1 = new object[5] { pv_strAFACCTNO, f_date, t_date, status, advplace };
+            object[] arrValue = new object[5] { pv_strAFACCTNO, f_date, t_date, status, advplace };
             string[] arrType = new string[5] { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
 
 
             v_client = new OnlineTradingWcfClient();
-            strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType);
+            strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType);
             result = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(strReturn);
             WebApiApplication.log.Info("GETADVANCERECORD pv_strAFACCTNO:" + pv_strAFACCTNO + " " + strReturn);
             int rowcount = result.Tables[0].Rows.Count;
@@ -235,11 +233,11 @@ namespace SelveNor.Models
             string P_FUNCTION_NAME = "GETFEERATEEXTEND";
             string P_ASSEM_NAME = "DF";
             string[] arrPara = new string[1] { "FEECD" };
-            object[] arrPara1 = new object[1] { FEECD };
+            object[] arrValue = new object[1] { FEECD };
             string[] arrType = new string[1] { "VARCHAR2" };
 
             v_client = new OnlineTradingWcfClient();
-            strReturn = v_client.getDataFromBO(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1);
+            strReturn = v_client.getDataFromBO(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue);
             result = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(strReturn);
 
             WebApiApplication.log.Info("GETFEERATEEXTEND  " + strReturn);
@@ -256,11 +254,11 @@ namespace SelveNor.Models
             string P_FUNCTION_NAME = "GETFEEAMTEXTEND";
             string P_ASSEM_NAME = "DF";
             string[] arrPara = new string[2] { "FEECD", "UNPAID"};
-            object[] arrPara1 = new object[2] { FEECD, UNPAID };
+            object[] arrValue = new object[2] { FEECD, UNPAID };
             string[] arrType = new string[1] { "VARCHAR2" };
 
             v_client = new OnlineTradingWcfClient();
-            strReturn = v_client.getDataFromBO(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1);
+            strReturn = v_client.getDataFromBO(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue);
             result = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(strReturn);
 
             WebApiApplication.log.Info("GETFEEAMTEXTEND  " + strReturn);
@@ -277,11 +275,11 @@ namespace SelveNor.Models
             string P_FUNCTION_NAME = "GETCI_SUMMARYACCOUNT";
             string P_ASSEM_NAME = "CI";
             string[] arrPara = new string[2] { "p_custodycd", "p_afacctno" };
-            object[] arrPara1 = new object[2] { p_custodycd, p_afacctno };
+            object[] arrValue = new object[2] { p_custodycd, p_afacctno };
             string[] arrType = new string[2] { "VARCHAR2", "VARCHAR2" };
 
             v_client = new OnlineTradingWcfClient();
-            strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType);
+            strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType);
 
             return result;
         }
@@ -289,14 +287,14 @@ namespace SelveNor.Models
         /// <summary>
         /// Function thuc hien viec gia han Margincall
         /// </summary>
-        /// <param name="abjAdvanceModel"></param>
+        /// <param name="objAdvanceModel"></param>
         /// <returns></returns>
-        public String ExtendMarginDuedate(AdvanceModel abjAdvanceModel)
+        public String ExtendMarginDuedate(AdvanceModel objAdvanceModel)
         {
             string strReturn = "";
-            string p_AUTOID = abjAdvanceModel.AUTOID;
-            string p_ExtendDate = abjAdvanceModel.NEWOVERDUEDATE.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
-            string p_fee = abjAdvanceModel.FEEAMT.ToString();
+            string p_AUTOID = objAdvanceModel.AUTOID;
+            string p_ExtendDate = objAdvanceModel.NEWOVERDUEDATE.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            string p_fee = objAdvanceModel.FEEAMT.ToString();
             string p_description = "";
             string p_tlid = "";
             string p_err_code = "";
@@ -305,25 +303,25 @@ namespace SelveNor.Models
             string P_FUNCTION_NAME = "EXTENDMARGINBYAUTOID";
             string P_ASSEM_NAME = "DF";
             string[] arrPara = new string[7] { "p_AUTOID", "p_ExtendDate", "p_fee", "p_description", "p_tlid", C_COREFSS_ERRCODE, C_COREFSS_ERRMSG };
-            string[] arrPara1 = new string[7] { p_AUTOID, p_ExtendDate, p_fee, p_description, p_tlid, p_err_code, p_err_message };
+            string[] arrValue = new string[7] { p_AUTOID, p_ExtendDate, p_fee, p_description, p_tlid, p_err_code, p_err_message };
             string[] arrType = new string[7] { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string[] arrKey = new string[7] { "1", "1", "1", "1", "1", "2", "2" };
 
             v_client = new OnlineTradingWcfClient();
-            mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType, arrKey);
+            mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType, arrKey);
 
             if (mpNameValue[C_COREFSS_ERRCODE] != "0") strReturn = mpNameValue[C_COREFSS_ERRMSG];
             return strReturn;
         }
 
-        public String Dealloanpaymentbyautoid(AdvanceModel abjAdvanceModel)
+        public String Dealloanpaymentbyautoid(AdvanceModel objAdvanceModel)
         {
             string strReturn = "";
-            string p_AUTOID = abjAdvanceModel.AUTOID;
-            string p_PPRINAMT = abjAdvanceModel.PRINAMT.ToString();
-            string p_PINTAMT = abjAdvanceModel.PINTAMT.ToString();
+            string p_AUTOID = objAdvanceModel.AUTOID;
+            string p_PPRINAMT = objAdvanceModel.PRINAMT.ToString();
+            string p_PINTAMT = objAdvanceModel.PINTAMT.ToString();
             string p_PFEEINTAMT = "0";
-            string p_PFEEINTOVDACR = abjAdvanceModel.PFEEINTOVDACR.ToString();
+            string p_PFEEINTOVDACR = objAdvanceModel.PFEEINTOVDACR.ToString();
             string p_PTOTALAMT = "0";
             string p_fee = "0";
 
@@ -335,12 +333,12 @@ namespace SelveNor.Models
             string P_FUNCTION_NAME = "DEALLOANPAYMENTBYAUTOID";
             string P_ASSEM_NAME = "DF";
             string[] arrPara = new string[11] { "p_AUTOID",  "p_PPRINAMT", "p_PINTAMT", "p_PFEEINTAMT", "p_PFEEINTOVDACR", "p_PTOTALAMT",  "p_fee", "p_description", "p_tlid", C_COREFSS_ERRCODE, C_COREFSS_ERRMSG };
-            string[] arrPara1 = new string[11] { p_AUTOID, p_PPRINAMT, p_PINTAMT, p_PFEEINTAMT, p_PFEEINTOVDACR, p_PTOTALAMT, p_fee, p_description, p_tlid, p_err_code, p_err_message };
+            string[] arrValue = new string[11] { p_AUTOID, p_PPRINAMT, p_PINTAMT, p_PFEEINTAMT, p_PFEEINTOVDACR, p_PTOTALAMT, p_fee, p_description, p_tlid, p_err_code, p_err_message };
             string[] arrType = new string[11] { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string[] arrKey = new string[11] { "1", "1", "1", "1", "1", "1", "1", "1", "1", "2", "2"};
 
             v_client = new OnlineTradingWcfClient();
-            mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType, arrKey);
+            mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType, arrKey);
 
             if (mpNameValue[C_COREFSS_ERRCODE] != "0") strReturn = mpNameValue[C_COREFSS_ERRMSG];
             return strReturn;
@@ -365,11 +363,11 @@ namespace SelveNor.Models
                 string P_FUNCTION_NAME = "GETRIGHTOFFLIST";
                 string P_ASSEM_NAME = "DF";
                 string[] arrPara = new string[3] { "P_CUSTODYCD", "P_AFACCTNO", "F_SYMBOL" };
-                object[] arrPara1 = new object[3] { p_custodycd, afaccount, symbol };
+                object[] arrValue = new object[3] { p_custodycd, afaccount, symbol };
                 string[] arrType = new string[3] { "VARCHAR2", "VARCHAR2", "VARCHAR2" };
 
                 v_client = new OnlineTradingWcfClient();
-                strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType);
+                strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType);
                 WebApiApplication.log.Info("GETRIGHTOFFLIST:" + p_custodycd + " afaccount:" + afaccount + " symbol:" + symbol + " strReturn: " + strReturn);
                 result = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(strReturn);
                 int rowcount = result.Tables[0].Rows.Count;
@@ -449,33 +447,33 @@ namespace SelveNor.Models
         /// <param name="p_qtty"></param>
         /// <param name="P_AMOUNT"></param>
         /// <param name="p_desc"></param>
-        /// <returns>strReter: neu la "" la thanh cong data>0</returns>
+        /// <returns>strReturn: neu la "" la thanh cong data>0</returns>
         public string CREATERIGHTOFF(string afaccount, string p_camastid, string p_qtty, string P_AMOUNT, String p_desc, string p_autoid)
         {
-            string strReter = "";
+            string strReturn = "";
             string p_err_code = "";
             string p_err_message = "";
             Dictionary<string, string> mpNameValue;
             string P_FUNCTION_NAME = "CREATERIGHTOFF";
             string P_ASSEM_NAME = "CI";
             string[] arrPara = new string[8] { "p_autoid", "p_camastid", "p_account", "p_qtty", "P_AMOUNT", C_COREFSS_DESCMSG, C_COREFSS_ERRCODE, C_COREFSS_ERRMSG };
-            string[] arrPara1 = new string[8] { p_autoid, p_camastid, afaccount, p_qtty, P_AMOUNT, p_desc, p_err_code, p_err_message };
+            string[] arrValue = new string[8] { p_autoid, p_camastid, afaccount, p_qtty, P_AMOUNT, p_desc, p_err_code, p_err_message };
             string[] arrType = new string[8] { "VARCHAR2", "VARCHAR2", "decimal", "decimal", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string[] arrKey = new string[8] { "1", "1", "1", "1", "1","1", "2", "2" };
 
             v_client = new OnlineTradingWcfClient();
-            mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType, arrKey);
+            mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType, arrKey);
 
 
             WebApiApplication.log.Info("CREATERIGHTOFF p_camastid" + p_camastid + "afaccount: " + afaccount + " p_qtty:" + p_qtty + " P_AMOUNT:" + P_AMOUNT + " p_autoid:" + p_autoid +
                 " erro_code:" + mpNameValue[C_COREFSS_ERRCODE]);
 
-            if (mpNameValue[C_COREFSS_ERRCODE]== "0") strReter = string.Empty;
+            if (mpNameValue[C_COREFSS_ERRCODE]== "0") strReturn = string.Empty;
             else
             {
-                strReter = mpNameValue[C_COREFSS_ERRMSG];
+                strReturn = mpNameValue[C_COREFSS_ERRMSG];
             }
-            return strReter;
+            return strReturn;
         }
         /// <summary>
         /// Get du lieu ung truoc tien ban cua A/c
@@ -557,11 +555,11 @@ namespace SelveNor.Models
                 string P_FUNCTION_NAME = "ALLOCATE_ADVPAYMENT";
                 string P_ASSEM_NAME = "CI";
                 string[] arrPara = new string[2] { "pv_strAFACCTNO", "pv_lngTOTALAMT" };
-                Object[] arrPara1 = new Object[2] { pv_strAFACCTNO, pv_lngTOTALAMT };
+                Object[] arrValue = new Object[2] { pv_strAFACCTNO, pv_lngTOTALAMT };
                 String[] arrType = new String[2] { "VARCHAR2", "VARCHAR2" };
                 v_client = new OnlineTradingWcfClient();
                 
-                strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType);
+                strReturn = v_client.ExecBOReport(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType);
                 result = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(strReturn);
                 WebApiApplication.log.Info("strReturn:" + strReturn);
                 int rowcount = result.Tables[0].Rows.Count;
@@ -614,14 +612,14 @@ namespace SelveNor.Models
             string P_ASSEM_NAME = "CI";
             if (p_fee == "") p_fee = "0";
             string[] arrPara = new string[5] { "P_AFACCTNO", "p_amount", "p_fee", C_COREFSS_ERRCODE, C_COREFSS_ERRMSG };
-            string[] arrPara1 = new string[5] { P_AFACCTNO, p_amount, p_fee, p_err_code, p_err_message };
+            string[] arrValue = new string[5] { P_AFACCTNO, p_amount, p_fee, p_err_code, p_err_message };
             string[] arrType = new string[5] { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
             string[] arrKey = new string[5] { "1", "1", "1", "2", "2" };
 
             try
             {
                 v_client = new OnlineTradingWcfClient();
-                mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrPara1, arrType, arrKey);
+                mpNameValue = v_client.ExecBOFunction(P_FUNCTION_NAME, P_ASSEM_NAME, arrPara, arrValue, arrType, arrKey);
 
 
                 WebApiApplication.log.Info("MobilleAdvancePayment  P_AFACCTNO:" + P_AFACCTNO

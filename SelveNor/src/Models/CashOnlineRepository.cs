@@ -61,15 +61,15 @@ namespace SelveNor.Models
             // This array has seven entries for six names and values; the extra trailing type is
             // passed along as it stands.
             string[] paramType = { "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2", "VARCHAR2" };
-            string v_strErrorCode = "";
+            string rptXml = "";
             try
             {
                 v_client = new OnlineTradingWcfClient();
                 //Dang ket noi den he thong
 
                 // The report XML is returned as a DataSet; exceptions are logged and give null.
-                v_strErrorCode = v_client.ExecBOReport(strFunctionName, strCategory, paramName, paramValue, paramType);
-                dsBiz = XmlHelper.ConvertXMLToDataSet(v_strErrorCode);
+                rptXml = v_client.ExecBOReport(strFunctionName, strCategory, paramName, paramValue, paramType);
+                dsBiz = XmlHelper.ConvertXMLToDataSet(rptXml);
 
             }
             catch (Exception ex)
@@ -598,7 +598,7 @@ namespace SelveNor.Models
         public Feemaster GetFeemaster(string custodycd, string afacctno, string feecode)
         {
             Feemaster fee = new Feemaster();
-            IList<Feemaster> dTehFeemaster=null;
+            IList<Feemaster> lstFeemaster=null;
             // Reads from the Oracle service instead of the trading WCF client. The connection is
             // opened in try and always closed (aborted when faulted) in finally.
             ORADBSoapClient myOra = new ORADBSoapClient();
@@ -616,11 +616,11 @@ namespace SelveNor.Models
                 WebApiApplication.log.Info("GetFeemaster Xml:" + xmlData);
                 XResult myResult = new XResult(xmlData);
 
-                dTehFeemaster = myResult.ToListByProperty<Feemaster>();
+                lstFeemaster = myResult.ToListByProperty<Feemaster>();
 
                 // Only the first matching fee row is used. No rows throws inside try, so the
                 // method returns null.
-                fee = dTehFeemaster[0];
+                fee = lstFeemaster[0];
 
             }
             catch (Exception ex)

@@ -59,10 +59,10 @@ namespace SelveNor.Models
             SelveNor.ServiceOTrade.OnlineTradingWcfClient br = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
             string rptResult = "";
             System.Data.DataSet rptData = new System.Data.DataSet();
-            string[] temp1 = { "afcctno", "p_symbol", "p_quoteprice" };
-            string[] temp2 = { strAccount, strSymbol, strPrice };
-            string[] temp3 = { "String", "String", "String" };
-            rptResult = br.ExecBOReport("BD_GET_PP_SE", "BOData", temp1, temp2, temp3);
+            string[] paraName = { "afcctno", "p_symbol", "p_quoteprice" };
+            string[] paraValue = { strAccount, strSymbol, strPrice };
+            string[] paraType = { "String", "String", "String" };
+            rptResult = br.ExecBOReport("BD_GET_PP_SE", "BOData", paraName, paraValue, paraType);
             rptData = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(rptResult);
             return rptData;
         }
@@ -75,17 +75,16 @@ namespace SelveNor.Models
         public BALANCEFLEXModel sp_mrgntrade_get(string p_custodycd, string p_afacctno)
         {
             BALANCEFLEXModel entity = null;
-            DataSet dsInfo = new DataSet();
             DataSet dsCI = new DataSet();
-            DataSet dsInfo11 = new DataSet();
+            DataSet dsSummary = new DataSet();
             try
             {
                 // Both reports are read as row 0 of table 0; an empty result throws, the exception
                 // is logged, and the method returns null.
                 dsCI = GetCIInfoTVB(p_custodycd, p_afacctno);
-                dsInfo11 = GetCIInfo11(p_custodycd, p_afacctno);
+                dsSummary = GetCISummaryAccount(p_custodycd, p_afacctno);
                 entity = new BALANCEFLEXModel();
-                DataRow drInfo = dsInfo11.Tables[0].Rows[0];
+                DataRow drInfo = dsSummary.Tables[0].Rows[0];
                 DataRow drCI = dsCI.Tables[0].Rows[0];
                 // decimal.Parse uses the current culture, and a DBNull column turns into an empty
                 // string that throws, which gives null. Only the three CASH_RECEIVING columns below
@@ -319,15 +318,15 @@ namespace SelveNor.Models
         /// Parameter names, values and types are matched by position and must keep the same length
         /// and order.
         /// </summary>
-        public DataSet GetCIInfo1(string custodycd, string strAccount)
+        public DataSet GetCashInformation(string custodycd, string strAccount)
         {
             SelveNor.ServiceOTrade.OnlineTradingWcfClient br = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
             string rptResult = "";
             System.Data.DataSet rptData = new System.Data.DataSet();
-            string[] temp1 = { "p_custodycd", "p_afacctno" };
-            string[] temp2 = { custodycd, strAccount };
-            string[] temp3 = { "String", "String" };
-            rptResult = br.ExecBOReport("GETCASHINFORMATION", "CI", temp1, temp2, temp3);
+            string[] paraName = { "p_custodycd", "p_afacctno" };
+            string[] paraValue = { custodycd, strAccount };
+            string[] paraType = { "String", "String" };
+            rptResult = br.ExecBOReport("GETCASHINFORMATION", "CI", paraName, paraValue, paraType);
             rptData = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(rptResult);
             return rptData;
         }
@@ -339,22 +338,22 @@ namespace SelveNor.Models
             SelveNor.ServiceOTrade.OnlineTradingWcfClient br = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
             string rptResult = "";
             System.Data.DataSet rptData = new System.Data.DataSet();
-            string[] temp1 = { "p_afacctno" };
-            string[] temp2 = { strAccount };
-            string[] temp3 = { "String" };
-            rptResult = br.ExecBOReport("GETSUBACCOUNTINFO", "CI", temp1, temp2, temp3);
+            string[] paraName = { "p_afacctno" };
+            string[] paraValue = { strAccount };
+            string[] paraType = { "String" };
+            rptResult = br.ExecBOReport("GETSUBACCOUNTINFO", "CI", paraName, paraValue, paraType);
             rptData = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(rptResult);
             return rptData;
         }
-        public DataSet GetCIInfo11(string custodycd, string strAccount)
+        public DataSet GetCISummaryAccount(string custodycd, string strAccount)
         {
             SelveNor.ServiceOTrade.OnlineTradingWcfClient br = new SelveNor.ServiceOTrade.OnlineTradingWcfClient();
             string rptResult = "";
             System.Data.DataSet rptData = new System.Data.DataSet();
-            string[] temp1 = { "p_custodycd", "p_afacctno" };
-            string[] temp2 = { custodycd, strAccount };
-            string[] temp3 = { "String", "String" };
-            rptResult = br.ExecBOReport("GETCI_SUMMARYACCOUNT", "CI", temp1, temp2, temp3);
+            string[] paraName = { "p_custodycd", "p_afacctno" };
+            string[] paraValue = { custodycd, strAccount };
+            string[] paraType = { "String", "String" };
+            rptResult = br.ExecBOReport("GETCI_SUMMARYACCOUNT", "CI", paraName, paraValue, paraType);
             rptData = SelveNor.Commonlib.XmlHelper.ConvertXMLToDataSet(rptResult);
             return rptData;
         }
