@@ -44,14 +44,14 @@ namespace SelveNor.Controllers
                 info = new usrServiceInfoCheck();
                 if (!info.checkLogonService(objLoginModel.p_usrServiceInfo)) return Json<SignOnModel>(null);
 
-                SignOnModel strModel = cus.logon(username, password);
-                if (strModel == null)
+                SignOnModel signOnModel = cus.logon(username, password);
+                if (signOnModel == null)
                 {
                     WebApiApplication.log.Info("Logon error  username:" + username + " IP:" + Commonlib.CommonLib.GetUser_IP() + " platform:" + objLoginModel.p_usrServiceInfo.platform);
                 }
                 else
                 {
-                    objSignOnModel = Json(strModel);
+                    objSignOnModel = Json(signOnModel);
                     WebApiApplication.log.Info("Logon custodycd:" + objSignOnModel.Content.usrInfo.custodycd + " username:" + username + " IP:" + Commonlib.CommonLib.GetUser_IP() + " platform:" + objLoginModel.p_usrServiceInfo.platform);
                 }
             }

@@ -18,10 +18,10 @@ namespace SelveNor.Controllers
         public IList<AdvanceModel> Get_Margin([FromBody] usrServiceInfo p_usrServiceInfo, [FromUri]string afacctno,string custodycdlogin)
         {
             usrServiceInfoCheck Usrservice = new usrServiceInfoCheck();
-            List<AdvanceModel> vc2 = new List<AdvanceModel>();
+            List<AdvanceModel> emptyResult = new List<AdvanceModel>();
             if (Usrservice.checkLogonService(p_usrServiceInfo) == false)
             {
-                return vc2;
+                return emptyResult;
             }
             AdvanceRepository AdvanceRepo = new AdvanceRepository();            
             IList<AdvanceModel> vcAdvanceModel;

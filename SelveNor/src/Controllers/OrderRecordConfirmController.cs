@@ -27,8 +27,8 @@ namespace SelveNor.Controllers
                 {
                     return strReturn;
                 }
-                OrderRecordConfirmRepository vcRigBookAccount = new OrderRecordConfirmRepository();
-                strReturn = vcRigBookAccount.Check_ConfirmOrderRecord(CFCUSTID, "");
+                OrderRecordConfirmRepository vcOrderRecordConfirmRepository = new OrderRecordConfirmRepository();
+                strReturn = vcOrderRecordConfirmRepository.Check_ConfirmOrderRecord(CFCUSTID, "");
                 WebApiApplication.log.Info("Check_ConfirmOrderRecord :" + CFCUSTID + " " + p_usrServiceInfo.platform + " strReturn:" + strReturn);
 
             }
@@ -54,8 +54,8 @@ namespace SelveNor.Controllers
             {
                 return strReturn;
             }
-            OrderRecordConfirmRepository vcRigBookAccount = new OrderRecordConfirmRepository();
-            strReturn = vcRigBookAccount.RegisterConfirmOrderRecord(p_custodycd, Commonlib.CommonLib.GetUser_IP(), p_platform, p_confirm, "", "");
+            OrderRecordConfirmRepository vcOrderRecordConfirmRepository = new OrderRecordConfirmRepository();
+            strReturn = vcOrderRecordConfirmRepository.RegisterConfirmOrderRecord(p_custodycd, Commonlib.CommonLib.GetUser_IP(), p_platform, p_confirm, "", "");
             
             return strReturn;
         }
@@ -83,7 +83,7 @@ namespace SelveNor.Controllers
                     return strReturn;
                 }
 
-                OrderRecordConfirmRepository vcRigBookAccount = new OrderRecordConfirmRepository();
+                OrderRecordConfirmRepository vcOrderRecordConfirmRepository = new OrderRecordConfirmRepository();
                 string[] orderidList = p_orderid.Split(',');
                 int isuccess = 0;
                 int ifailed = 0;
@@ -94,7 +94,7 @@ namespace SelveNor.Controllers
                     {
                         if (orderidList[i].Length > 1)
                         {
-                            strReturn = vcRigBookAccount.SUBMITCONFIRMORDER(orderidList[i],"", p_custid, Commonlib.CommonLib.GetUser_IP(), p_platform, p_confirm, "", "");
+                            strReturn = vcOrderRecordConfirmRepository.SUBMITCONFIRMORDER(orderidList[i],"", p_custid, Commonlib.CommonLib.GetUser_IP(), p_platform, p_confirm, "", "");
                             WebApiApplication.log.Info("SUBMITCONFIRMORDER strReturn:" + strReturn);
                             if (strReturn.Length == 0) isuccess++;
                             else ifailed++;
@@ -135,8 +135,8 @@ namespace SelveNor.Controllers
                 F_DATE = DateTime.Now.ToString("dd/MM/yyyy");
                 T_DATE = DateTime.Now.ToString("dd/MM/yyyy");
                 EXECTYPE = "ALL";
-                OrderRecordConfirmRepository vcRigBookAccount = new OrderRecordConfirmRepository();
-                vcCONFIRMORDERRECORDModels = vcRigBookAccount.GETCONFIRMORDERRECORD(CUSTODYCD, AFACCTNO, F_DATE, T_DATE, EXECTYPE);
+                OrderRecordConfirmRepository vcOrderRecordConfirmRepository = new OrderRecordConfirmRepository();
+                vcCONFIRMORDERRECORDModels = vcOrderRecordConfirmRepository.GETCONFIRMORDERRECORD(CUSTODYCD, AFACCTNO, F_DATE, T_DATE, EXECTYPE);
             }
             catch (Exception e)
             {

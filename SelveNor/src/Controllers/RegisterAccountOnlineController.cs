@@ -126,12 +126,12 @@ namespace SelveNor.Controllers
             model.ClntDOB = ClntDOB;
             model.CoBrchCode = CoBrchCode;
             RegisterAccountRepository objRegister = new RegisterAccountRepository();
-            bool retParseXml = objRegister.createAccount(model);
+            bool accountCreated = objRegister.createAccount(model);
 
             WebApiApplication.log.Info("RegisterAccount IP:" + Commonlib.CommonLib.GetUser_IP() + " ClntName: " + model.ClntName + " ClntMobile: " + model.ClntMobile + " " + model.ClntEmail
-                + model.ClntCity + " error:" + retParseXml);
+                + model.ClntCity + " error:" + accountCreated);
 
-            if (retParseXml)
+            if (accountCreated)
             {
                 return "Success";
             }

@@ -36,18 +36,18 @@ namespace SelveNor.Controllers
         public BALANCEFLEXModel GetTradeAcct(usrServiceInfo objusrServiceInfo, [FromUri] string afacctno, [FromUri] string custodycd)
         {
             BALANCEFLEXModel result = new BALANCEFLEXModel();
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
-            TradeAcctRepository objEOrderRepository = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
+            TradeAcctRepository objTradeAcctRepository = null;
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(objusrServiceInfo);
-                if (!documentExists)
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(objusrServiceInfo);
+                if (!loggedOn)
                 {
                     return null;
                 }
-                objEOrderRepository = new TradeAcctRepository();
-                result = objEOrderRepository.sp_mrgntrade_get(custodycd,afacctno);
+                objTradeAcctRepository = new TradeAcctRepository();
+                result = objTradeAcctRepository.sp_mrgntrade_get(custodycd,afacctno);
             }
             catch (Exception ex)
             {
@@ -56,8 +56,8 @@ namespace SelveNor.Controllers
             }
             finally
             {
-                objEOrderRepository = null;
-                objgetInboxlistCheckService = null;
+                objTradeAcctRepository = null;
+                objUsrServiceInfoCheck = null;
             }
             return result;
         }
@@ -68,16 +68,16 @@ namespace SelveNor.Controllers
         public IList<TradeShareModel> GetShares(usrServiceInfo p_usrServiceInfo, [FromUri] string afacctno)
         {
             IList<TradeShareModel> result = null;
-            TradeAcctRepository objEOrderRepository = null;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            TradeAcctRepository objTradeAcctRepository = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objEOrderRepository = new TradeAcctRepository();
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo);
-                if (documentExists)
+                objTradeAcctRepository = new TradeAcctRepository();
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo);
+                if (loggedOn)
                 {
-                    result = objEOrderRepository.sp_sharestrade_list(afacctno);
+                    result = objTradeAcctRepository.sp_sharestrade_list(afacctno);
                 }
                 else
                 {
@@ -93,8 +93,8 @@ namespace SelveNor.Controllers
             }
             finally
             {
-                objEOrderRepository = null;
-                objgetInboxlistCheckService = null;
+                objTradeAcctRepository = null;
+                objUsrServiceInfoCheck = null;
             }
             return result;
         }
@@ -104,16 +104,16 @@ namespace SelveNor.Controllers
         public TradeShareModel getShareDtl(usrServiceInfo p_usrServiceInfo, [FromUri] string id, string afacctno)
         {
             TradeShareModel result = null;
-            TradeAcctRepository objEOrderRepository = null;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            TradeAcctRepository objTradeAcctRepository = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objEOrderRepository = new TradeAcctRepository();
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo);
-                if (documentExists)
+                objTradeAcctRepository = new TradeAcctRepository();
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo);
+                if (loggedOn)
                 {
-                    result = objEOrderRepository.sp_sharestrade_get(afacctno, id);
+                    result = objTradeAcctRepository.sp_sharestrade_get(afacctno, id);
                 }
                 else
                 {
@@ -127,8 +127,8 @@ namespace SelveNor.Controllers
             }
             finally
             {
-                objEOrderRepository = null;
-                objgetInboxlistCheckService = null;
+                objTradeAcctRepository = null;
+                objUsrServiceInfoCheck = null;
             }
             return result;
         }
@@ -152,8 +152,8 @@ namespace SelveNor.Controllers
 
             }
 
-            TradeAcctRepository objEOrderRepository = null;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            TradeAcctRepository objTradeAcctRepository = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             System.DateTime fromDate;
             System.DateTime toDate;
             
@@ -161,13 +161,13 @@ namespace SelveNor.Controllers
             {
                 toDate = System.DateTime.Today;
                 fromDate = toDate.AddDays(-id);
-                objEOrderRepository = new TradeAcctRepository();
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo);
-                if (documentExists)
+                objTradeAcctRepository = new TradeAcctRepository();
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo);
+                if (loggedOn)
                 {
                     WebApiApplication.log.Debug("sp: sp_tradestate_get afacctno:" + afacctno + " todate:" + System.DateTime.Today + " fromdate:" + fromDate);
-                    result = objEOrderRepository.sp_tradestate_get(afacctno, fromDate, toDate);
+                    result = objTradeAcctRepository.sp_tradestate_get(afacctno, fromDate, toDate);
 
                 }
                 else
@@ -209,8 +209,8 @@ namespace SelveNor.Controllers
             }
             finally
             {
-                objEOrderRepository = null;
-                objgetInboxlistCheckService = null;
+                objTradeAcctRepository = null;
+                objUsrServiceInfoCheck = null;
             }
         }
 
@@ -231,18 +231,18 @@ namespace SelveNor.Controllers
                     return result;
 
             }
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
                 System.DateTime toDate = System.DateTime.Today;
                 System.DateTime fromDate = toDate.AddDays(-id);
-                TradeAcctRepository objEOrderRepository = new TradeAcctRepository();
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo);
-                if (documentExists)
+                TradeAcctRepository objTradeAcctRepository = new TradeAcctRepository();
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo);
+                if (loggedOn)
                 {
                     WebApiApplication.log.Debug("sp: sp_dealtrade_get afacctno:" + afacctno + " todate:" + System.DateTime.Today + " fromdate:" + fromDate + " symbol:" + symbol);
-                    result = objEOrderRepository.sp_dealtrade_get(afacctno, symbol, fromDate, toDate);
+                    result = objTradeAcctRepository.sp_dealtrade_get(afacctno, symbol, fromDate, toDate);
                 }
                 else
                 {
@@ -264,11 +264,11 @@ namespace SelveNor.Controllers
         {
             DataSet ds;
             RegisterInfoPolicyModels Model =new RegisterInfoPolicyModels() ;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GET_INFO_REGISTER_POLICY custid:" + custid);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetInfoRegisterPolicy(custid);
@@ -301,12 +301,12 @@ namespace SelveNor.Controllers
         public IList<RegisterPolicyListModels> GetRegisterPolicyList(usrServiceInfo p_usrServiceInfo, string custid)
         {
             DataSet ds;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             IList<RegisterPolicyListModels> result = new List<RegisterPolicyListModels>();
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GET_REGISTER_POLICY_LIST custid:" + custid);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetRegisterPolicyList(custid);
@@ -349,12 +349,12 @@ namespace SelveNor.Controllers
         public IList<TradeStockModel> GetStockStatementInfo(usrServiceInfo p_usrServiceInfo, string CurrentAcctno, string fromdate, string todate, string symbol)
         {
             DataSet ds;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             IList<TradeStockModel> result = new List<TradeStockModel>();
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GetStockStatementInfo CurrentAcctno:"+ CurrentAcctno + " fromdate:" + fromdate+ " todate:"+ todate+ " symbol:"+ symbol);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetStockStatementInfo( CurrentAcctno,  fromdate,  todate,  symbol);
@@ -396,12 +396,12 @@ namespace SelveNor.Controllers
         public IList<BrokerModels> GetBrokerByCustID(usrServiceInfo p_usrServiceInfo, string custid, string ismg)
         {
             DataSet ds;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             IList<BrokerModels> result = new List<BrokerModels>();
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return null;
                 WebApiApplication.log.Debug("sp: GET_BROKER_BY_CUSTID custid:" + custid);
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.GetBrokerByCustID(custid, ismg);
@@ -442,11 +442,11 @@ namespace SelveNor.Controllers
         public string RegisterPolicy(usrServiceInfo p_usrServiceInfo, string custid, string actype , string brokerid)
         {
             string returnVal = string.Empty;
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return "Cannot logon Service";
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return "Cannot logon Service";
 
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                  returnVal = tradeAcctRepository.RegisterPolicy(custid, actype, brokerid);
@@ -481,11 +481,11 @@ namespace SelveNor.Controllers
         public string GETVARVALUESYSVAR(usrServiceInfo p_usrServiceInfo, string pv_varname, string pv_grname)
         {
             DataSet ds = new DataSet();
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return "Cannot logon Service";
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return "Cannot logon Service";
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 ds = tradeAcctRepository.getVarvalueSysvar(pv_varname, pv_grname);
                 if (ds.Tables[0].Rows.Count > 0)
@@ -506,11 +506,11 @@ namespace SelveNor.Controllers
         [System.Web.Http.HttpPost]
         public decimal getDebtLiquidationFees(usrServiceInfo p_usrServiceInfo, string pv_feecode, string pv_amount)
         {
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return decimal.Zero;
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return decimal.Zero;
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 return tradeAcctRepository.getDebtLiquidationFees(pv_feecode, pv_amount);
             }
@@ -524,13 +524,13 @@ namespace SelveNor.Controllers
         [System.Web.Http.HttpPost]
         public string extendMarginDealSubmit(usrServiceInfo p_usrServiceInfo, string p_AUTOID, string p_ExtendDate, string p_fee, string p_description, string p_PRINAMT, string p_DateMaturity)
         {
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             string returnStr = "";
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo);
-                if (!documentExists)
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo);
+                if (!loggedOn)
                 {
                     WebApiApplication.log.Debug("Cannot logon Service:" + p_usrServiceInfo);
                     return "Cannot logon Service";
@@ -554,13 +554,13 @@ namespace SelveNor.Controllers
         [System.Web.Http.HttpPost]
         public string paidMarginDealSubmit(usrServiceInfo p_usrServiceInfo, string p_AUTOID, string p_PPRINAMT, string p_PINTAMT, string p_PFEEINTAMT, string p_PFEEINTOVDACR, string p_PTOTALAMT, string p_fee, string p_description)
         {
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             string returnStr = "";
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                bool documentExists = objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo);
-                if (documentExists)
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                bool loggedOn = objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo);
+                if (loggedOn)
                 {
 
                     TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
@@ -587,11 +587,11 @@ namespace SelveNor.Controllers
         [System.Web.Http.HttpPost]
         public IList<IssueTecordHisModel> getissuerecordhis(usrServiceInfo p_usrServiceInfo, string custodycd, string afacctno, string f_date, string t_date)
         {
-            usrServiceInfoCheck objgetInboxlistCheckService = null;
+            usrServiceInfoCheck objUsrServiceInfoCheck = null;
             try
             {
-                objgetInboxlistCheckService = new usrServiceInfoCheck();
-                if (!objgetInboxlistCheckService.checkLogonService(p_usrServiceInfo)) return null;
+                objUsrServiceInfoCheck = new usrServiceInfoCheck();
+                if (!objUsrServiceInfoCheck.checkLogonService(p_usrServiceInfo)) return null;
                 TradeAcctRepository tradeAcctRepository = new TradeAcctRepository();
                 var lstgetissuerecordhis = tradeAcctRepository.GETISSUERECORDHIS(custodycd, afacctno, f_date, t_date);
                 if (!lstgetissuerecordhis.Any())
