@@ -177,7 +177,7 @@ namespace SelveNor.ChartControl
             {
                 strvalueMinIndex = strvalueMinIndex.Substring(0, strvalueMinIndex.IndexOf("."));
             }
-            int intvalueMinIndex = int.Parse(strvalueMinIndex.ToString());
+            int intvalueMinIndex = int.Parse(strvalueMinIndex);
             ChartArea chartAreaIndex = new ChartArea();
             chartAreaIndex.Name = "INDEX";
             chartAreaIndex.BackColor = Color.Transparent;

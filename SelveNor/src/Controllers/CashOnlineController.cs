@@ -32,7 +32,6 @@ namespace SelveNor.Controllers
             SelveNor.Models.usrServiceInfoCheck p_usrServiceInfoCheck = null;
             double feeRate = 0; double feeMax = 0; double feeMin = 0;
             string feeCode = "";
-            string cityname = "";
             string type = "";
             try
             {
@@ -407,12 +406,10 @@ namespace SelveNor.Controllers
         public System.Web.Http.Results.JsonResult<List<SelectListItem>> GetDesttrfList([FromBody] usrServiceInfo p_usrServiceInfo, [FromUri] string p_account)
         {
             CashOnlineRepository _repos = new CashOnlineRepository();
-            Feemaster Models = new Feemaster();
             List<SelectListItem> lst = new List<SelectListItem>();
             try
             {
                 if (!new SelveNor.Models.usrServiceInfoCheck().checkLogonService(p_usrServiceInfo)) return Json<List<SelectListItem>>(null);
-                _repos = new CashOnlineRepository();
                 DataSet ds = _repos.GetDesttrfList(p_account);
                 for (int i = ds.Tables[0].Rows.Count, k = 0; k < i; k++)
                 {
@@ -440,11 +437,9 @@ namespace SelveNor.Controllers
         [HttpGet]
         public System.Web.Http.Results.JsonResult<List<SelectListItem>> getCityList()
         {
-            CashOnlineDtlModel Models = new CashOnlineDtlModel();
             CashOnlineRepository _repos = new CashOnlineRepository();
 
             List<SelectListItem> lst = new List<SelectListItem>();
-            _repos = new CashOnlineRepository();
             DataSet ds = _repos.getCityList();
             for (int i = ds.Tables[0].Rows.Count, k = 0; k < i; k++)
             {
@@ -461,7 +456,6 @@ namespace SelveNor.Controllers
         {
             CashOnlineRepository _repos = new CashOnlineRepository();
             List<SelectListItem> lst = new List<SelectListItem>();
-            _repos = new CashOnlineRepository();
             DataSet ds = _repos.getBankCityList(id);
             for (int i = ds.Tables[0].Rows.Count, k = 0; k < i; k++)
             {
@@ -477,8 +471,7 @@ namespace SelveNor.Controllers
         [HttpGet]
         public System.Web.Http.Results.JsonResult<IEnumerable<SelectListItem>> getCitybankList(string id)
         {
-            IEnumerable<SelectListItem> lst = new List<SelectListItem>();
-            lst = getCitybankListItem(id);
+            IEnumerable<SelectListItem> lst = getCitybankListItem(id);
             return Json(lst);
         }
         [HttpPost]
@@ -486,7 +479,7 @@ namespace SelveNor.Controllers
                                 , [FromUri] string afaccount)
         {
 
-            ValidationChallenge validationChallenge = new ValidationChallenge(); ;
+            ValidationChallenge validationChallenge = new ValidationChallenge();
             CashOnlineRepository _repos = new CashOnlineRepository();
             try
             {

@@ -162,7 +162,7 @@ namespace SelveNor.Controllers
                     return null;
 
                 TradeAcctRepository TradeAcctRepository = new TradeAcctRepository();
-                BALANCEFLEXModel balrp = TradeAcctRepository.sp_mrgntrade_get(custodycd, afacctno); ;
+                BALANCEFLEXModel balrp = TradeAcctRepository.sp_mrgntrade_get(custodycd, afacctno);
                 DataSet ds = new DataSet();
                 double p = 0;
                 double.TryParse(price, out p);

@@ -33,8 +33,6 @@ namespace SelveNor.Models
             string strReturn = "";
             try
             {
-                Dictionary<string, string> mpNameValue;
-                
                 string P_FUNCTION_NAME = "GET_MARGIN_CALL";
                 string P_ASSEM_NAME = "CI";
                 string[] arrPara = new string[2] { "pv_custodycdlogin", "pv_strAFACCTNO" };
@@ -191,7 +189,6 @@ namespace SelveNor.Models
             string t_date = DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             string status = "";
             string advplace = "";
-            Dictionary<string, string> mpNameValue;
 
             string P_FUNCTION_NAME = "GETADVANCERECORD";
             string P_ASSEM_NAME = "CI";
@@ -228,7 +225,6 @@ namespace SelveNor.Models
         {
             DataSet result = new DataSet();
             string strReturn = "";
-            Dictionary<string, string> mpNameValue;
 
             string P_FUNCTION_NAME = "GETFEERATEEXTEND";
             string P_ASSEM_NAME = "DF";
@@ -249,7 +245,6 @@ namespace SelveNor.Models
         {
             DataSet result = new DataSet();
             string strReturn = "";
-            Dictionary<string, string> mpNameValue;
 
             string P_FUNCTION_NAME = "GETFEEAMTEXTEND";
             string P_ASSEM_NAME = "DF";
@@ -270,7 +265,6 @@ namespace SelveNor.Models
         {
             DataSet result = new DataSet();
             string strReturn = "";
-            Dictionary<string, string> mpNameValue;
 
             string P_FUNCTION_NAME = "GETCI_SUMMARYACCOUNT";
             string P_ASSEM_NAME = "CI";

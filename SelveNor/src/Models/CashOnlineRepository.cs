@@ -138,7 +138,6 @@ namespace SelveNor.Models
             string p_desc,
             string p_PIN)
         {
-            string output = "";
             string errmsg = string.Empty;
             string err_code = "";
             string err_msg = "";
@@ -262,12 +261,6 @@ namespace SelveNor.Models
             string p_boxml;
             try
             {
-                // These three locals are not used by the GET_BANKLIST call below, which takes only
-                // the province value.
-                String CUSLang = "vi-VN";
-                String p_cdtyle = "CF";
-                String p_cdname = "ONLPROVINCE";
-
                 String l_strFunctionName = "GET_BANKLIST";
                 String l_strCategory = "CI";
                 // Cityval is passed through as the province filter for the bank list.
@@ -343,7 +336,6 @@ namespace SelveNor.Models
         {
             // Uses the same success convention as CashExternalTransfer: an empty string on error
             // code "0", otherwise the back-office message.
-            string output = "";
             string errmsg = string.Empty;
             String err_msg = "";            
             try
@@ -385,7 +377,6 @@ namespace SelveNor.Models
         /// <returns></returns>
         public String del_bankaccount(string p_autoid)
         {            
-            string output = "";
             string errmsg = string.Empty;
             String err_msg = "";
             String err_code = "";
@@ -489,7 +480,6 @@ namespace SelveNor.Models
         public bool ValidateOTP(string tokenID,string transactionID,string channelName, string code)
         {
             AppLibrary.Models.ValidationChallenge result = new AppLibrary.Models.ValidationChallenge();
-            ServiceOTrade.ValidationChallenge[] dsBiz;
             ValidationResult vResult;
             bool blValue = false;
             try
@@ -547,7 +537,6 @@ namespace SelveNor.Models
             string p_vatamt)
         {
             
-            string output = "";
             string errmsg = string.Empty;
             string err_code = "";
             string err_msg = "";

@@ -218,9 +218,7 @@ namespace SelveNor.Models
             string p_device)
         
         {
-            string p_err_code = "";
             string output = "";
-            string errmsg = "";
             string pv_strerrorcode = "";
             Dictionary<string, string> dicRs;
             string strFunctionName = "CONFIRMORDER"; 

@@ -63,7 +63,7 @@ namespace SelveNor.Models
                 XResult xresult = new XResult(_xmlResult);
                 // Takes only the first row. An empty result throws here and is logged, so
                 // createAccount returns false.
-                MessageModel message = xresult.ToListByProperty<MessageModel>()[0]; ;
+                MessageModel message = xresult.ToListByProperty<MessageModel>()[0];
 
                 // Only an ErrMsg of exactly "1" counts as success. A null ErrMsg throws and gives
                 // false.

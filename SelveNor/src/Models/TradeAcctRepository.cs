@@ -288,7 +288,6 @@ namespace SelveNor.Models
         /// </summary>
         public IList<TradeMatchedModel> sp_dealtrade_get(string p_afacctno, string p_symbol, DateTime p_fromdate, DateTime p_todate)
         {
-            IList<TradeMatchedModel> entity = null;
             ServiceOraDb.ORADBSoapClient svOraDb = new ServiceOraDb.ORADBSoapClient();
             try
             {
@@ -361,7 +360,6 @@ namespace SelveNor.Models
         public string RegisterPolicy(string P_CUSTID, string P_ACTYPE, string P_BROKERID)
         {
             string p_CustIp = "";
-            string p_Via = "";
             string p_DevType = "";
             string p_DeviceId = "";
             string p_Result = string.Empty;

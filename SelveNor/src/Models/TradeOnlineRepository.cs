@@ -146,7 +146,7 @@ namespace SelveNor.Models
                 "p_effdate","p_expdate","p_tlid","p_quoteqtty","p_limitprice", C_COREFSS_ERRCODE, C_COREFSS_ERRMSG,"p_refOrderId","p_blOrderid","P_NOTE","p_fromView","p_ipaddress"
                                                                     ,"p_validationtype","p_devicetype","p_device"
                                    };
-                string[] parvalue ={ "PLACEORDER",p_logusr, p_afacctno, p_afacctno, p_exectype, p_symbol, p_orderqtty.ToString(),p_orderprice, p_pricetype,
+                string[] parvalue ={ "PLACEORDER",p_logusr, p_afacctno, p_afacctno, p_exectype, p_symbol, p_orderqtty,p_orderprice, p_pricetype,
                                          "T",
                                          "A",
                                          p_viaAPI,

@@ -63,8 +63,6 @@ namespace SelveNor.Models
             string pv_strResult = string.Empty;
             SelveNor.ServiceOTrade.OnlineTradingWcfClient wcfODB = null;
             string p_sessionCode = string.Empty;
-            string p_functionmap = "";
-            string p_linkdata = "";
             try
             {
                 pv_strOldPassword = sp_password_gen(pv_strOldPassword);
@@ -177,7 +175,6 @@ namespace SelveNor.Models
             string p_flag = string.Empty;
             string p_strPwd = string.Empty;
             string p_result = "";
-            bool v_blnResult = false;
             SelveNor.ServiceOraDb.ORADBSoapClient wcfODB = new SelveNor.ServiceOraDb.ORADBSoapClient();
             try
             {
@@ -196,7 +193,6 @@ namespace SelveNor.Models
             }
             catch (Exception v_Ex)
             {
-                v_blnResult = false;
                 WebApiApplication.log.Error(v_Ex.Message);
             }
             finally
