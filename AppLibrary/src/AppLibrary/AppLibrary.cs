@@ -2,8 +2,7 @@ using AppLibrary.Models;
 namespace AppLibrary
 {
     /// <summary>
-    /// Holds no state and does no work; the usings only pull in the model, request and response
-    /// namespaces.
+    /// Holds no state and does no work; the using only pulls in the model namespace.
     /// </summary>
     public class AppLibrary
     {
