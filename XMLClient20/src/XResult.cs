@@ -35,9 +35,9 @@ namespace XMLClient20
 
             // Only direct children of the root element are read; unknown element names are
             // ignored.
-            XmlNodeList Childs = result.ChildNodes[0].ChildNodes;
+            XmlNodeList children = result.ChildNodes[0].ChildNodes;
 
-            foreach (XmlNode node in Childs)
+            foreach (XmlNode node in children)
             {
                 if (node.Name == "RESULTS")
                 {
@@ -233,7 +233,7 @@ namespace XMLClient20
             Type type = typeof(T);
 
             // Get Info
-            PropertyInfo[] propertys = type.GetProperties();
+            PropertyInfo[] properties = type.GetProperties();
 
             // parse xml
             XmlDocument xmlDoc = new XmlDocument();
@@ -251,7 +251,7 @@ namespace XMLClient20
                     // check 
                     if (nNode.InnerText != string.Empty)
                     {
-                        foreach (PropertyInfo property in propertys)
+                        foreach (PropertyInfo property in properties)
                         {
                             if (property.Name.ToUpper() == nNode.Name.ToUpper())
                             {
@@ -286,10 +286,10 @@ namespace XMLClient20
             Type type = typeof(T);
 
             // Get Info
-            PropertyInfo[] propertys = type.GetProperties();
+            PropertyInfo[] properties = type.GetProperties();
 
             // Create column
-            foreach (PropertyInfo property in propertys)
+            foreach (PropertyInfo property in properties)
             {
                 DataColumn column = new DataColumn(property.Name);
                 column.DataType = property.PropertyType;
