@@ -144,7 +144,7 @@ namespace SelveNor.Models
             string EXECTYPE)
         {
             DataSet dsBiz = new DataSet();
-            List<CONFIRMORDERRECORDModels> misc = new List<CONFIRMORDERRECORDModels>();
+            List<CONFIRMORDERRECORDModels> lstResult = new List<CONFIRMORDERRECORDModels>();
             string p_boxml;
 
             string strFunctionName = "GETCONFIRMORDERRECORD";
@@ -194,9 +194,9 @@ namespace SelveNor.Models
                 result.FULLNAME = dr2["FULLNAME"].ToString();
                 result.ROOTORDERID = dr2["ROOTORDERID"].ToString();
                 result.ODRUSER = dr2["ODRUSER"].ToString();
-                misc.Add(result);
+                lstResult.Add(result);
             }
-            return misc;
+            return lstResult;
         }
 
         /// <summary>
